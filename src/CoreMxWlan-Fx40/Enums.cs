@@ -394,6 +394,730 @@ namespace NationalInstruments.RFmx.WlanMX
     }
 
     /// <summary>
+    /// Specifies the active edge for the Digital Edge trigger.
+    /// </summary>
+    public enum RFmxWlanMXDigitalEdgeTriggerEdge
+    {
+        Rising = 0,
+        Falling = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the DSSS modulation accuracy measurement acquires fixed length IQ capture or calculates total acquisition length required to process the entire DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccAcquisitionLengthMode
+    {
+        Manual = 0,
+        CalculateAutomatically = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable averaging for the Modulation Accuracy (EVM) measurement.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccAveragingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the measurement automatically detects the burst start.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccBurstStartDetectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Enables or disables the Chip Clock Error (CCE) estimation and correction.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccChipClockErrorCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether data decoding is enabled for analysis or not.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccDataDecodingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates the data modulation format of the DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccDataModulationFormat
+    {
+        Dsss1Mbps = 0,
+        Dsss2Mbps = 1,
+        Cck5_5Mbps = 2,
+        Cck11Mbps = 3,
+    }
+
+    /// <summary>
+    /// Enables the transmit-receive flatness equalization.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccEqualizationEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the unit in which the modulation accuracy measurement expresses the EVM results.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccEvmUnit
+    {
+        Percentage = 0,
+        dB = 1,
+    }
+
+    /// <summary>
+    /// Enables or disables the carrier Frequency Error (CFE) estimation and correction.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccFrequencyErrorCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable or disable the IQ origin offset correction.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccIQOriginOffsetCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the header CRC check of the DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccPayloadHeaderCrcStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Enables the calculation of magnitude of the chips within the demodulated PSDU of DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccPowerMeasurementEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates the preamble type of the DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccPreambleType
+    {
+        Long = 0,
+        Short = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the PSDU CRC check of the DSSS PPDU.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccPsduCrcStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Specifies the type of the pulse-shaping filter to apply over the baseband signal.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccPulseShapingFilterType
+    {
+        Rectangular = 0,
+        RaisedCosine = 1,
+        RootRaisedCosine = 2,
+        Gaussian = 3,
+    }
+
+    /// <summary>
+    /// Specifies whether the device under test (DUT) inverts the spectrum of the baseband signal.
+    /// </summary>
+    public enum RFmxWlanMXDsssModAccSpectrumInverted
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the unit for the level that triggers the device based on an increase in power.
+    /// </summary>
+    public enum RFmxWlanMXIQPowerEdgeTriggerLevelType
+    {
+        Voltage = 0,
+        dBm = 1,
+    }
+
+    /// <summary>
+    /// Specifies the slope of the trigger for IQ Power Edge Trigger.
+    /// </summary>
+    public enum RFmxWlanMXIQPowerEdgeTriggerSlope
+    {
+        Rising = 0,
+        Falling = 1,
+    }
+
+    /// <summary>
+    /// Specifies a value that configures the measurement computation performance by trading off accuracy for speed.
+    /// </summary>
+    public enum RFmxWlanMXLimitedConfigurationChange
+    {
+        Disabled = 0,
+        Enabled = 1,
+    }
+
+    /// <summary>
+    /// Specifies the measurements to perform.
+    /// </summary>
+    [System.Flags]
+    public enum RFmxWlanMXMeasurementTypes
+    {
+        None = 0,
+        Txp = 1,
+        PowerRamp = 2,
+        DsssModAcc = 4,
+        OfdmModAcc = 8,
+        Sem = 16,
+    }
+
+    /// <summary>
+    /// Specifies whether to automatically detect the phase rotation coefficient of 802.11a/g/n/j/p/ac/ax and 802.11be signals.
+    /// </summary>
+    public enum RFmxWlanMXOfdmAutoPhaseRotationDetectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the auto PPDU type detection mode for demodulation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmAutoPpduTypeDetectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the DCM bit field (index 4) in HE-SIG-A field of the HE SU, HE ER SU, HE TB PPDUs.
+    /// </summary>
+    public enum RFmxWlanMXOfdmDcmEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the EHT-SIG Compression bit of the EHT MU PPDU which indicates whether the PPDU was transmitted with and EHT-SIG Content Channel field.
+    /// </summary>
+    public enum RFmxWlanMXOfdmEhtSigCompressionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the FEC coding method used in the DATA field of the 802.11ax and 802.11be waveforms.
+    /// </summary>
+    public enum RFmxWlanMXOfdmFecCodingType
+    {
+        Bcc = 0,
+        Ldpc = 1,
+    }
+
+    /// <summary>
+    /// Specifies the channel(s) for DUT's operating frequency band for given channel bandwidth.
+    /// </summary>
+    public enum RFmxWlanMXOfdmFrequencyBand
+    {
+        Band2412To2484 = 0,
+    }
+
+    /// <summary>
+    /// Specifies the guard interval type of the 802.11ax or 802.11be RU PPDUs.
+    /// </summary>
+    public enum RFmxWlanMXOfdmGuardIntervalType
+    {
+        Auto = 0,
+    }
+
+    /// <summary>
+    /// Specifies the HE-LTF Size of the signal in symbols.
+    /// </summary>
+    public enum RFmxWlanMXOfdmHELtfSize
+    {
+        X1 = 0,
+        X2 = 1,
+        X4 = 2,
+    }
+
+    /// <summary>
+    /// Specifies whether to automatically decode the SIGNAL field.
+    /// </summary>
+    public enum RFmxWlanMXOfdmHeaderDecodingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the HE-LTF Size of the signal in symbols.
+    /// </summary>
+    public enum RFmxWlanMXOfdmLtfSize
+    {
+        X1 = 0,
+        X2 = 1,
+        X4 = 2,
+    }
+
+    /// <summary>
+    /// Specifies whether the measurement assumes the presence of MU-MIMO LTFs in the data portion of the 802.11ax and 802.11be MU PPDUs.
+    /// </summary>
+    public enum RFmxWlanMXOfdmMUMimoLtfModeEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the OFDM modulation accuracy measurement uses the acquisition length you specify or calculates it automatically.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccAcquisitionLengthMode
+    {
+        Manual = 0,
+        Auto = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable amplitude tracking.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccAmplitudeTrackingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to allow overflow during auto level.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccAutoLevelAllowOverflow
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable averaging for the OFDM modulation accuracy measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccAveragingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the type of averaging for the OFDM modulation accuracy measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccAveragingType
+    {
+        Rms = 0,
+        Vector = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the measurement automatically detects the burst start.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccBurstStartDetectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates whether the calibration data is valid.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccCalibrationDataValid
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the interpolation type used for channel estimation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccChannelEstimationInterpolationType
+    {
+        Linear = 0,
+        Smoothing = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to use the L-LTF for channel estimation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccChannelEstimationLLtfEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable smoothing of the channel estimates.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccChannelEstimationSmoothingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the fields used for channel estimation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccChannelEstimationType
+    {
+        Reference = 0,
+        ReferenceAndData = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the channel matrix power measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccChannelMatrixPowerEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable combined signal demodulation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccCombinedSignalDemodulationEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the DUT uses a common clock source for the carrier and the symbol clock.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccCommonClockSourceEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the constellation traces.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccConstellationTracesEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether data decoding is enabled for analysis or not.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccDataDecodingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies how the measurement obtains the reference data symbols for the EVM computation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccEvmReferenceDataSymbolsMode
+    {
+        Manual = 0,
+        Auto = 1,
+    }
+
+    /// <summary>
+    /// Specifies the unit in which the modulation accuracy measurement expresses the EVM results.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccEvmUnit
+    {
+        Percentage = 0,
+        dB = 1,
+    }
+
+    /// <summary>
+    /// Specifies the method used to estimate the frequency error.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccFrequencyErrorEstimationMethod
+    {
+        Preamble = 0,
+        PreambleAndPilots = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the IQ gain imbalance correction.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQGainImbalanceCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the estimation of IQ impairments.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQImpairmentsEstimationEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the model used to estimate the IQ impairments.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQImpairmentsModel
+    {
+        Tx = 0,
+        Rx = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to estimate the IQ impairments independently for each subcarrier.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQImpairmentsPerSubcarrierEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the IQ quadrature error correction.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQQuadratureErrorCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the IQ timing skew correction.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccIQTimingSkewCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the L-SIG parity check.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccLSigParityCheckStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Specifies the mode of the OFDM modulation accuracy measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccMeasurementMode
+    {
+        Manual = 0,
+        Auto = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable noise compensation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccNoiseCompensationEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to check the input power for noise compensation.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccNoiseCompensationInputPowerCheckEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to optimize the dynamic range for the EVM measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccOptimizeDynamicRangeForEvmEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable phase tracking.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccPhaseTrackingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the power measurements.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccPowerMeasurementEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the PSDU CRC check.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccPsduCrcStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the SIG-B CRC check.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccSigBCrcStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Indicates the status of the SIG CRC check.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccSigCrcStatus
+    {
+        Fail = 0,
+        Pass = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether the device under test (DUT) inverts the spectrum of the baseband signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccSpectrumInverted
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable the symbol clock error correction.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccSymbolClockErrorCorrectionEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the reference for the unused tone error mask.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccUnusedToneErrorMaskReference
+    {
+        Standard = 0,
+        Custom = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable phase alignment for vector averaging.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccVectorAveragingPhaseAlignmentEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether to enable time alignment for vector averaging.
+    /// </summary>
+    public enum RFmxWlanMXOfdmModAccVectorAveragingTimeAlignmentEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the phase rotation coefficient of the signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmPhaseRotationCoefficient1
+    {
+        Degrees0 = 0,
+    }
+
+    /// <summary>
+    /// Specifies the phase rotation coefficient of the signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmPhaseRotationCoefficient2
+    {
+        QBPSK = 0,
+    }
+
+    /// <summary>
+    /// Specifies the phase rotation coefficient of the signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmPhaseRotationCoefficient3
+    {
+        Degreesn120 = 0,
+    }
+
+    /// <summary>
+    /// Specifies the expected PPDU Type of the 802.11ax and 802.11be PPDUs while performing modulation accuracy measurement.
+    /// </summary>
+    public enum RFmxWlanMXOfdmPpduType
+    {
+        Hew18MHz = 0,
+    }
+
+    /// <summary>
+    /// Specifies whether to detect preamble puncturing in the preamble of the 802.11ax or 802.11be signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmPreamblePuncturingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies whether space-time block coding (STBC) is enabled in the signal.
+    /// </summary>
+    public enum RFmxWlanMXOfdmStbcEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
+    /// Specifies the transmit power class of the device under test (DUT).
+    /// </summary>
+    public enum RFmxWlanMXOfdmTransmitPowerClass
+    {
+        Class0 = 0,
+    }
+
+    /// <summary>
+    /// Specifies whether the measurement averages rise and fall trace measurements.
+    /// </summary>
+    public enum RFmxWlanMXPowerRampAveragingEnabled
+    {
+        False = 0,
+        True = 1,
+    }
+
+    /// <summary>
     /// Specifies the reference level unit for the measurement.
     /// </summary>
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]

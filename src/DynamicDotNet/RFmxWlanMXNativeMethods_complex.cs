@@ -8,7 +8,6 @@ using NationalInstruments.RFmx.InstrMX.Internal;
 namespace NationalInstruments.RFmx.WlanMX.Internal
 {
     [SuppressUnmanagedCodeSecurity]
-    [System.Security.SecurityCritical]// using SecurityCritical to meet guidelines for .NET 4.0 security model.
     internal static partial class RFmxWlanMXNativeMethods
     {
 #region 1-D Array Methods
@@ -350,6 +349,10 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         internal static int OfdmModAccFetchHELtfSize(RFmxInstrMXHandle instrumentHandle, string selectorString, double timeout, out int heLtfSize)
         {
             return RFmxWLAN_OFDMModAccFetchHELTFSize(instrumentHandle, selectorString, timeout, out heLtfSize);
+        }
+        internal static int OfdmModAccConfigureNReferenceWaveforms(RFmxInstrMXHandle instrumentHandle, string selectorString, double[] x0, double[] dx, ComplexSingle[] referenceWaveform, int[] referenceWaveformSize, int arraySize)
+        {
+            return RFmxWLAN_OFDMModAccCfgNReferenceWaveforms(instrumentHandle, selectorString, x0, dx, referenceWaveform, referenceWaveformSize, arraySize);
         }
     }
 }
