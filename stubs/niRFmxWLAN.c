@@ -31,7 +31,8 @@
  *  10. Entry points: signal configurations (RFmxWLAN_Create/Clone/DeleteSignalConfiguration)
  *  11. Entry points: attributes (RFmxWLAN_Get/Set/ResetAttribute*, RFmxWLAN_ResetToDefault)
  *  12. Entry points: errors (RFmxWLAN_GetError, RFmxWLAN_GetErrorString)
- *  Later sections (Cfg*, measurements, fetches) go after section 12 and reuse the helpers of
+ *  13. Configuration entry points (RFmxWLAN_*Cfg*, DisableTrigger, SelectMeasurements)
+ *  Later sections (measurements, fetches) go after section 13 and reuse the helpers of
  *  sections 2-8; see the "How to write an entry point" note before section 9.
  */
 
@@ -988,5 +989,659 @@ EXPORT int32_t RFmxWLAN_GetErrorString(intptr_t instrumentHandle, int32_t errorC
 }
 
 /* ======================================================================================
- * Later sections: Cfg* entry points, measurements (Initiate, Analyze*), fetches.
+ * 13. Configuration entry points (RFmxWLAN_*Cfg*, RFmxWLAN_DisableTrigger,
+ *     RFmxWLAN_SelectMeasurements)
+ *
+ * Each stores the attributes its parameters name, under the ids of RFmxWlanMXPropertyId
+ * (src/CoreMxWlan-Fx40/Enums.cs), with the type the public Get* method reads them with
+ * (GetInt / GetBool -> I32, GetDouble -> F64, GetString -> string), keyed by the selector
+ * key that resolve() gives; so the matching Get* property methods read back what was
+ * configured. Values are stored as given (no range checks): the stand-in has no limits to
+ * check them against. Trigger Cfg: TriggerType from the kind and the enable flag, plus
+ * every other parameter (also when the trigger is disabled). Array Cfg: one value per
+ * "segment<i>", "offset<i>" or "gate<i>" key below the selector key, plus the count; values
+ * of elements beyond the new count are kept (the count says how many are in use).
+ * ====================================================================================== */
+
+/* Attribute ids (RFmxWlanMXPropertyId) used here; the comment gives the C# name and the type. */
+#define PROP_SELECTED_PORTS                                      10489853  /* SelectedPorts: string */
+#define PROP_CENTER_FREQUENCY                                    10485761  /* CenterFrequency: F64 */
+#define PROP_REFERENCE_LEVEL                                     10485762  /* ReferenceLevel: F64 */
+#define PROP_EXTERNAL_ATTENUATION                                10485763  /* ExternalAttenuation: F64 */
+#define PROP_REFERENCE_LEVEL_UNITS                               10489854  /* ReferenceLevelUnits: I32 */
+#define PROP_TRIGGER_TYPE                                        10485764  /* TriggerType: I32 */
+#define PROP_DIGITAL_EDGE_TRIGGER_SOURCE                         10485765  /* DigitalEdgeTriggerSource: string */
+#define PROP_DIGITAL_EDGE_TRIGGER_EDGE                           10485766  /* DigitalEdgeTriggerEdge: I32 */
+#define PROP_IQ_POWER_EDGE_TRIGGER_SOURCE                        10485767  /* IQPowerEdgeTriggerSource: string */
+#define PROP_IQ_POWER_EDGE_TRIGGER_LEVEL                         10485768  /* IQPowerEdgeTriggerLevel: F64 */
+#define PROP_IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE                    10489855  /* IQPowerEdgeTriggerLevelType: I32 */
+#define PROP_IQ_POWER_EDGE_TRIGGER_SLOPE                         10485769  /* IQPowerEdgeTriggerSlope: I32 */
+#define PROP_TRIGGER_DELAY                                       10485770  /* TriggerDelay: F64 */
+#define PROP_TRIGGER_MINIMUM_QUIET_TIME_MODE                     10485771  /* TriggerMinimumQuietTimeMode: I32 */
+#define PROP_TRIGGER_MINIMUM_QUIET_TIME_DURATION                 10485772  /* TriggerMinimumQuietTimeDuration: F64 */
+#define PROP_STANDARD                                            10485773  /* Standard: I32 */
+#define PROP_CHANNEL_BANDWIDTH                                   10485774  /* ChannelBandwidth: F64 */
+#define PROP_NUMBER_OF_FREQUENCY_SEGMENTS                        10485775  /* NumberOfFrequencySegments: I32 */
+#define PROP_NUMBER_OF_RECEIVE_CHAINS                            10485776  /* NumberOfReceiveChains: I32 */
+#define PROP_TXP_MEASUREMENT_ENABLED                             10489856  /* TxpMeasurementEnabled: I32, bool */
+#define PROP_TXP_ALL_TRACES_ENABLED                              10489862  /* TxpAllTracesEnabled: I32, bool */
+#define PROP_TXP_AVERAGING_ENABLED                               10489860  /* TxpAveragingEnabled: I32 */
+#define PROP_TXP_AVERAGING_COUNT                                 10489861  /* TxpAveragingCount: I32 */
+#define PROP_TXP_BURST_DETECTION_ENABLED                         10489859  /* TxpBurstDetectionEnabled: I32 */
+#define PROP_TXP_MAXIMUM_MEASUREMENT_INTERVAL                    10489858  /* TxpMaximumMeasurementInterval: F64 */
+#define PROP_POWER_RAMP_MEASUREMENT_ENABLED                      10493962  /* PowerRampMeasurementEnabled: I32, bool */
+#define PROP_POWER_RAMP_ALL_TRACES_ENABLED                       10493974  /* PowerRampAllTracesEnabled: I32, bool */
+#define PROP_POWER_RAMP_ACQUISITION_LENGTH                       10493964  /* PowerRampAcquisitionLength: F64 */
+#define PROP_POWER_RAMP_AVERAGING_ENABLED                        10493972  /* PowerRampAveragingEnabled: I32 */
+#define PROP_POWER_RAMP_AVERAGING_COUNT                          10493973  /* PowerRampAveragingCount: I32 */
+#define PROP_DSSS_MODACC_MEASUREMENT_ENABLED                     10498058  /* DsssModAccMeasurementEnabled: I32, bool */
+#define PROP_DSSS_MODACC_ALL_TRACES_ENABLED                      10498097  /* DsssModAccAllTracesEnabled: I32, bool */
+#define PROP_DSSS_MODACC_ACQUISITION_LENGTH_MODE                 10498059  /* DsssModAccAcquisitionLengthMode: I32 */
+#define PROP_DSSS_MODACC_ACQUISITION_LENGTH                      10498060  /* DsssModAccAcquisitionLength: F64 */
+#define PROP_DSSS_MODACC_AVERAGING_ENABLED                       10498095  /* DsssModAccAveragingEnabled: I32 */
+#define PROP_DSSS_MODACC_AVERAGING_COUNT                         10498096  /* DsssModAccAveragingCount: I32 */
+#define PROP_DSSS_MODACC_EVM_UNIT                                10498066  /* DsssModAccEvmUnit: I32 */
+#define PROP_DSSS_MODACC_MEASUREMENT_OFFSET                      10498061  /* DsssModAccMeasurementOffset: I32 */
+#define PROP_DSSS_MODACC_MAXIMUM_MEASUREMENT_LENGTH              10498062  /* DsssModAccMaximumMeasurementLength: I32 */
+#define PROP_DSSS_MODACC_POWER_MEASUREMENT_ENABLED               10498067  /* DsssModAccPowerMeasurementEnabled: I32 */
+#define PROP_DSSS_MODACC_POWER_NUMBER_OF_CUSTOM_GATES            10498068  /* DsssModAccPowerNumberOfCustomGates: I32 */
+#define PROP_DSSS_MODACC_POWER_CUSTOM_GATE_START_TIME            10498069  /* DsssModAccPowerCustomGateStartTime: F64 */
+#define PROP_DSSS_MODACC_POWER_CUSTOM_GATE_STOP_TIME             10498070  /* DsssModAccPowerCustomGateStopTime: F64 */
+#define PROP_OFDM_MODACC_MEASUREMENT_ENABLED                     10502144  /* OfdmModAccMeasurementEnabled: I32, bool */
+#define PROP_OFDM_MODACC_ALL_TRACES_ENABLED                      10502149  /* OfdmModAccAllTracesEnabled: I32, bool */
+#define PROP_OFDM_MODACC_ACQUISITION_LENGTH_MODE                 10502153  /* OfdmModAccAcquisitionLengthMode: I32 */
+#define PROP_OFDM_MODACC_ACQUISITION_LENGTH                      10502154  /* OfdmModAccAcquisitionLength: F64 */
+#define PROP_OFDM_MODACC_AMPLITUDE_TRACKING_ENABLED              10502158  /* OfdmModAccAmplitudeTrackingEnabled: I32 */
+#define PROP_OFDM_MODACC_AVERAGING_ENABLED                       10502146  /* OfdmModAccAveragingEnabled: I32 */
+#define PROP_OFDM_MODACC_AVERAGING_COUNT                         10502147  /* OfdmModAccAveragingCount: I32 */
+#define PROP_OFDM_MODACC_CHANNEL_ESTIMATION_TYPE                 10502161  /* OfdmModAccChannelEstimationType: I32 */
+#define PROP_OFDM_MODACC_COMMON_CLOCK_SOURCE_ENABLED             10502157  /* OfdmModAccCommonClockSourceEnabled: I32 */
+#define PROP_OFDM_MODACC_EVM_UNIT                                10502152  /* OfdmModAccEvmUnit: I32 */
+#define PROP_OFDM_MODACC_FREQUENCY_ERROR_ESTIMATION_METHOD       10502270  /* OfdmModAccFrequencyErrorEstimationMethod: I32 */
+#define PROP_OFDM_MODACC_MEASUREMENT_OFFSET                      10502155  /* OfdmModAccMeasurementOffset: I32 */
+#define PROP_OFDM_MODACC_MAXIMUM_MEASUREMENT_LENGTH              10502156  /* OfdmModAccMaximumMeasurementLength: I32 */
+#define PROP_OFDM_MODACC_MEASUREMENT_MODE                        10502246  /* OfdmModAccMeasurementMode: I32 */
+#define PROP_OFDM_MODACC_NOISE_COMPENSATION_ENABLED              10502247  /* OfdmModAccNoiseCompensationEnabled: I32 */
+#define PROP_OFDM_MODACC_OPTIMIZE_DYNAMIC_RANGE_FOR_EVM_ENABLED  10502268  /* OfdmModAccOptimizeDynamicRangeForEvmEnabled: I32 */
+#define PROP_OFDM_MODACC_OPTIMIZE_DYNAMIC_RANGE_FOR_EVM_MARGIN   10502269  /* OfdmModAccOptimizeDynamicRangeForEvmMargin: F64 */
+#define PROP_OFDM_MODACC_PHASE_TRACKING_ENABLED                  10502159  /* OfdmModAccPhaseTrackingEnabled: I32 */
+#define PROP_OFDM_MODACC_SYMBOL_CLOCK_ERROR_CORRECTION_ENABLED   10502160  /* OfdmModAccSymbolClockErrorCorrectionEnabled: I32 */
+#define PROP_SEM_MEASUREMENT_ENABLED                             10506240  /* SemMeasurementEnabled: I32, bool */
+#define PROP_SEM_ALL_TRACES_ENABLED                              10506263  /* SemAllTracesEnabled: I32, bool */
+#define PROP_SEM_MASK_TYPE                                       10506242  /* SemMaskType: I32 */
+#define PROP_SEM_NUMBER_OF_OFFSETS                               10506246  /* SemNumberOfOffsets: I32 */
+#define PROP_SEM_OFFSET_START_FREQUENCY                          10506247  /* SemOffsetStartFrequency: F64 */
+#define PROP_SEM_OFFSET_STOP_FREQUENCY                           10506248  /* SemOffsetStopFrequency: F64 */
+#define PROP_SEM_OFFSET_SIDEBAND                                 10506249  /* SemOffsetSideband: I32 */
+#define PROP_SEM_OFFSET_RELATIVE_LIMIT_START                     10506250  /* SemOffsetRelativeLimitStart: F64 */
+#define PROP_SEM_OFFSET_RELATIVE_LIMIT_STOP                      10506251  /* SemOffsetRelativeLimitStop: F64 */
+#define PROP_SEM_SPAN_AUTO                                       10506252  /* SemSpanAuto: I32 */
+#define PROP_SEM_SPAN                                            10506253  /* SemSpan: F64 */
+#define PROP_SEM_SWEEP_TIME_AUTO                                 10506257  /* SemSweepTimeAuto: I32 */
+#define PROP_SEM_SWEEP_TIME_INTERVAL                             10506258  /* SemSweepTimeInterval: F64 */
+#define PROP_SEM_AVERAGING_ENABLED                               10506259  /* SemAveragingEnabled: I32 */
+#define PROP_SEM_AVERAGING_COUNT                                 10506260  /* SemAveragingCount: I32 */
+#define PROP_SEM_AVERAGING_TYPE                                  10506261  /* SemAveragingType: I32 */
+
+/* RFmxWlanMXTriggerType */
+#define TRIGGER_TYPE_NONE               0
+#define TRIGGER_TYPE_DIGITAL_EDGE       1
+#define TRIGGER_TYPE_IQ_POWER_EDGE      2
+#define TRIGGER_TYPE_SOFTWARE           3
+
+/* RFmxWlanMXMeasurementTypes (flags) */
+#define MEASUREMENT_TXP                 1
+#define MEASUREMENT_POWER_RAMP          2
+#define MEASUREMENT_DSSS_MODACC         4
+#define MEASUREMENT_OFDM_MODACC         8
+#define MEASUREMENT_SEM                 16
+#define MEASUREMENT_ALL                 (MEASUREMENT_TXP | MEASUREMENT_POWER_RAMP | MEASUREMENT_DSSS_MODACC | \
+                                         MEASUREMENT_OFDM_MODACC | MEASUREMENT_SEM)
+
+/* One attribute value to store: cfg_store() sets a list of them under the selector key. */
+typedef struct {
+    int32_t id;
+    attr_type_t type;
+    int32_t i32;
+    int64_t i64;
+    double f64;
+    const char *str;
+} cfg_value_t;
+
+#define CFG_I32(id_, v_)  { (id_), ATTR_I32, (v_), 0, 0.0, NULL }
+#define CFG_I64(id_, v_)  { (id_), ATTR_I64, 0, (v_), 0.0, NULL }
+#define CFG_F64(id_, v_)  { (id_), ATTR_F64, 0, 0, (v_), NULL }
+#define CFG_STR(id_, v_)  { (id_), ATTR_STRING, 0, 0, 0.0, (v_) }
+#define CFG_COUNT(a_)     (sizeof (a_) / sizeof (a_)[0])
+
+static void cfg_set(signal_t *sig, const char *key, const cfg_value_t *v)
+{
+    switch (v->type) {
+    case ATTR_I32:    attr_set_i32(sig, key, v->id, v->i32); break;
+    case ATTR_I64:    attr_set_i64(sig, key, v->id, v->i64); break;
+    case ATTR_F64:    attr_set_f64(sig, key, v->id, v->f64); break;
+    case ATTR_STRING: attr_set_string(sig, key, v->id, v->str); break;
+    }
+}
+
+/* The body of a scalar Cfg entry point: resolves (handle, selector) and stores the values. */
+static int32_t cfg_store(intptr_t handle, const char *selector, const cfg_value_t *values, size_t n)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    size_t i;
+    ENTER();
+    rc = resolve(handle, selector, &s, &sig, &rest);
+    if (!rc)
+        for (i = 0; i < n; i++)
+            cfg_set(sig, rest, &values[i]);
+    LEAVE(rc);
+}
+
+/* One array parameter of an array Cfg: exactly one of f64 / i32 is the caller's array (or NULL). */
+typedef struct {
+    const char *name;        /* parameter name, for error descriptions */
+    int32_t id;
+    const double *f64;
+    const int32_t *i32;
+    int is_i32;
+} cfg_column_t;
+
+#define CFG_COL_F64(name_, id_, a_)  { (name_), (id_), (a_), NULL, 0 }
+#define CFG_COL_I32(name_, id_, a_)  { (name_), (id_), NULL, (a_), 1 }
+
+/*
+ * The body of an array Cfg entry point: count_id = arraySize under the selector key, and
+ * element i of each column under subkey(key, prefix, i). arraySize < 0, or a NULL array
+ * with arraySize > 0, is an invalid argument (nothing stored). NULL arrays with arraySize 0
+ * store just the count.
+ */
+static int32_t cfg_store_array(intptr_t handle, const char *selector, const char *fn,
+                               const char *prefix, int32_t count_id, int32_t array_size,
+                               const cfg_column_t *cols, size_t n_cols)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    int32_t i;
+    size_t c;
+    ENTER();
+    rc = resolve(handle, selector, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    if (array_size < 0)
+        LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: arraySize = %d.", fn, (int)array_size));
+    for (c = 0; c < n_cols; c++)
+        if (array_size > 0 && (cols[c].is_i32 ? cols[c].i32 == NULL : cols[c].f64 == NULL))
+            LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: %s is NULL with arraySize = %d.",
+                       fn, cols[c].name, (int)array_size));
+    attr_set_i32(sig, rest, count_id, array_size);
+    for (i = 0; i < array_size; i++) {
+        char *key = subkey(rest, prefix, i);
+        for (c = 0; c < n_cols; c++) {
+            if (cols[c].is_i32)
+                attr_set_i32(sig, key, cols[c].id, cols[c].i32[i]);
+            else
+                attr_set_f64(sig, key, cols[c].id, cols[c].f64[i]);
+        }
+        free(key);
+    }
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* ---- Signal: RF, standard, ports (RFmxWlanMX.Configure*) ---- */
+
+EXPORT int32_t RFmxWLAN_CfgFrequency(intptr_t instrumentHandle, const char *selectorString, double centerFrequency)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_CENTER_FREQUENCY, centerFrequency) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* CenterFrequency per "segment<i>", NumberOfFrequencySegments = arraySize. */
+EXPORT int32_t RFmxWLAN_CfgFrequencyArray(intptr_t instrumentHandle, const char *selectorString,
+                                          const double *centerFrequency, int32_t arraySize)
+{
+    const cfg_column_t cols[] = { CFG_COL_F64("centerFrequency", PROP_CENTER_FREQUENCY, centerFrequency) };
+    return cfg_store_array(instrumentHandle, selectorString, "RFmxWLAN_CfgFrequencyArray", "segment",
+                           PROP_NUMBER_OF_FREQUENCY_SEGMENTS, arraySize, cols, CFG_COUNT(cols));
+}
+
+EXPORT int32_t RFmxWLAN_CfgReferenceLevel(intptr_t instrumentHandle, const char *selectorString, double referenceLevel)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_REFERENCE_LEVEL, referenceLevel) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgReferenceLevelUnits(intptr_t instrumentHandle, const char *selectorString,
+                                               int32_t referenceLevelUnits)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_REFERENCE_LEVEL_UNITS, referenceLevelUnits) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgExternalAttenuation(intptr_t instrumentHandle, const char *selectorString,
+                                               double externalAttenuation)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_EXTERNAL_ATTENUATION, externalAttenuation) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgStandard(intptr_t instrumentHandle, const char *selectorString, int32_t standard)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_STANDARD, standard) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgChannelBandwidth(intptr_t instrumentHandle, const char *selectorString,
+                                            double channelBandwidth)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_CHANNEL_BANDWIDTH, channelBandwidth) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgNumberOfFrequencySegmentsAndReceiveChains(intptr_t instrumentHandle,
+                                                                    const char *selectorString,
+                                                                    int32_t numberOfFrequencySegments,
+                                                                    int32_t numberOfReceiveChains)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_NUMBER_OF_FREQUENCY_SEGMENTS, numberOfFrequencySegments),
+        CFG_I32(PROP_NUMBER_OF_RECEIVE_CHAINS, numberOfReceiveChains),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* SelectedPorts: the comma-separated list the wrapper joins (NULL = ""). */
+EXPORT int32_t RFmxWLAN_CfgSelectedPortsMultiple(intptr_t instrumentHandle, const char *selectorString,
+                                                 const char *selectedPorts)
+{
+    const cfg_value_t v[] = { CFG_STR(PROP_SELECTED_PORTS, str_or_empty(selectedPorts)) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- Triggers (RFmxWlanMX.Configure*Trigger, DisableTrigger) ---- */
+
+EXPORT int32_t RFmxWLAN_CfgDigitalEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
+                                              const char *digitalEdgeTriggerSource, int32_t digitalEdgeTriggerEdge,
+                                              double triggerDelay, int32_t enableTrigger)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_DIGITAL_EDGE : TRIGGER_TYPE_NONE),
+        CFG_STR(PROP_DIGITAL_EDGE_TRIGGER_SOURCE, str_or_empty(digitalEdgeTriggerSource)),
+        CFG_I32(PROP_DIGITAL_EDGE_TRIGGER_EDGE, digitalEdgeTriggerEdge),
+        CFG_F64(PROP_TRIGGER_DELAY, triggerDelay),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgIQPowerEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
+                                              const char *iqPowerEdgeTriggerSource, int32_t iqPowerEdgeTriggerSlope,
+                                              double iqPowerEdgeTriggerLevel, double triggerDelay,
+                                              int32_t triggerMinimumQuietTimeMode,
+                                              double triggerMinimumQuietTimeDuration,
+                                              int32_t iqPowerEdgeTriggerLevelType, int32_t enableTrigger)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_IQ_POWER_EDGE : TRIGGER_TYPE_NONE),
+        CFG_STR(PROP_IQ_POWER_EDGE_TRIGGER_SOURCE, str_or_empty(iqPowerEdgeTriggerSource)),
+        CFG_I32(PROP_IQ_POWER_EDGE_TRIGGER_SLOPE, iqPowerEdgeTriggerSlope),
+        CFG_F64(PROP_IQ_POWER_EDGE_TRIGGER_LEVEL, iqPowerEdgeTriggerLevel),
+        CFG_F64(PROP_TRIGGER_DELAY, triggerDelay),
+        CFG_I32(PROP_TRIGGER_MINIMUM_QUIET_TIME_MODE, triggerMinimumQuietTimeMode),
+        CFG_F64(PROP_TRIGGER_MINIMUM_QUIET_TIME_DURATION, triggerMinimumQuietTimeDuration),
+        CFG_I32(PROP_IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE, iqPowerEdgeTriggerLevelType),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_CfgSoftwareEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
+                                               double triggerDelay, int32_t enableTrigger)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_SOFTWARE : TRIGGER_TYPE_NONE),
+        CFG_F64(PROP_TRIGGER_DELAY, triggerDelay),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* TriggerType None; the other trigger attributes are kept. */
+EXPORT int32_t RFmxWLAN_DisableTrigger(intptr_t instrumentHandle, const char *selectorString)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_TRIGGER_TYPE, TRIGGER_TYPE_NONE) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- Measurement selection (RFmxWlanMX.SelectMeasurements) ---- */
+
+static const struct {
+    int32_t flag;            /* RFmxWlanMXMeasurementTypes bit */
+    int32_t enabled_id;      /* <Measurement>MeasurementEnabled */
+    int32_t all_traces_id;   /* <Measurement>AllTracesEnabled */
+} measurement_table[] = {
+    { MEASUREMENT_TXP,         PROP_TXP_MEASUREMENT_ENABLED,         PROP_TXP_ALL_TRACES_ENABLED },
+    { MEASUREMENT_POWER_RAMP,  PROP_POWER_RAMP_MEASUREMENT_ENABLED,  PROP_POWER_RAMP_ALL_TRACES_ENABLED },
+    { MEASUREMENT_DSSS_MODACC, PROP_DSSS_MODACC_MEASUREMENT_ENABLED, PROP_DSSS_MODACC_ALL_TRACES_ENABLED },
+    { MEASUREMENT_OFDM_MODACC, PROP_OFDM_MODACC_MEASUREMENT_ENABLED, PROP_OFDM_MODACC_ALL_TRACES_ENABLED },
+    { MEASUREMENT_SEM,         PROP_SEM_MEASUREMENT_ENABLED,         PROP_SEM_ALL_TRACES_ENABLED },
+};
+
+/*
+ * Every measurement's MeasurementEnabled = 1 where its bit is set in `measurement`, 0 where
+ * it isn't; each selected measurement's AllTracesEnabled = enableAllTraces (0/1); the others'
+ * AllTracesEnabled are left as they are. Bits outside RFmxWlanMXMeasurementTypes: invalid
+ * argument (nothing stored).
+ */
+EXPORT int32_t RFmxWLAN_SelectMeasurements(intptr_t instrumentHandle, const char *selectorString,
+                                           int32_t measurement, int32_t enableAllTraces)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    size_t i;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    if (measurement & ~MEASUREMENT_ALL)
+        LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "RFmxWLAN_SelectMeasurements: measurement = 0x%x (known bits 0x%x).",
+                   (unsigned)measurement, (unsigned)MEASUREMENT_ALL));
+    for (i = 0; i < sizeof measurement_table / sizeof measurement_table[0]; i++) {
+        int selected = (measurement & measurement_table[i].flag) != 0;
+        attr_set_i32(sig, rest, measurement_table[i].enabled_id, selected);
+        if (selected)
+            attr_set_i32(sig, rest, measurement_table[i].all_traces_id, enableAllTraces != 0);
+    }
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* ---- TXP (RFmxWlanMXTxpConfiguration.Configure*) ---- */
+
+EXPORT int32_t RFmxWLAN_TXPCfgAveraging(intptr_t instrumentHandle, const char *selectorString,
+                                        int32_t averagingEnabled, int32_t averagingCount)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_TXP_AVERAGING_ENABLED, averagingEnabled),
+        CFG_I32(PROP_TXP_AVERAGING_COUNT, averagingCount),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_TXPCfgBurstDetectionEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                    int32_t burstDetectionEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_TXP_BURST_DETECTION_ENABLED, burstDetectionEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_TXPCfgMaximumMeasurementInterval(intptr_t instrumentHandle, const char *selectorString,
+                                                         double maximumMeasurementInterval)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_TXP_MAXIMUM_MEASUREMENT_INTERVAL, maximumMeasurementInterval) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- Power Ramp (RFmxWlanMXPowerRampConfiguration.Configure*) ---- */
+
+EXPORT int32_t RFmxWLAN_PowerRampCfgAcquisitionLength(intptr_t instrumentHandle, const char *selectorString,
+                                                      double acquisitionLength)
+{
+    const cfg_value_t v[] = { CFG_F64(PROP_POWER_RAMP_ACQUISITION_LENGTH, acquisitionLength) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_PowerRampCfgAveraging(intptr_t instrumentHandle, const char *selectorString,
+                                              int32_t averagingEnabled, int32_t averagingCount)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_POWER_RAMP_AVERAGING_ENABLED, averagingEnabled),
+        CFG_I32(PROP_POWER_RAMP_AVERAGING_COUNT, averagingCount),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- SEM (RFmxWlanMXSemConfiguration.Configure*) ---- */
+
+EXPORT int32_t RFmxWLAN_SEMCfgAveraging(intptr_t instrumentHandle, const char *selectorString,
+                                        int32_t averagingEnabled, int32_t averagingCount, int32_t averagingType)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_SEM_AVERAGING_ENABLED, averagingEnabled),
+        CFG_I32(PROP_SEM_AVERAGING_COUNT, averagingCount),
+        CFG_I32(PROP_SEM_AVERAGING_TYPE, averagingType),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_SEMCfgMaskType(intptr_t instrumentHandle, const char *selectorString, int32_t maskType)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_SEM_MASK_TYPE, maskType) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_SEMCfgNumberOfOffsets(intptr_t instrumentHandle, const char *selectorString,
+                                              int32_t numberOfOffsets)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_SEM_NUMBER_OF_OFFSETS, numberOfOffsets) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* SemOffsetStartFrequency, SemOffsetStopFrequency, SemOffsetSideband per "offset<i>"; SemNumberOfOffsets. */
+EXPORT int32_t RFmxWLAN_SEMCfgOffsetFrequencyArray(intptr_t instrumentHandle, const char *selectorString,
+                                                   const double *offsetStartFrequency, const double *offsetStopFrequency,
+                                                   const int32_t *offsetSideband, int32_t arraySize)
+{
+    const cfg_column_t cols[] = {
+        CFG_COL_F64("offsetStartFrequency", PROP_SEM_OFFSET_START_FREQUENCY, offsetStartFrequency),
+        CFG_COL_F64("offsetStopFrequency", PROP_SEM_OFFSET_STOP_FREQUENCY, offsetStopFrequency),
+        CFG_COL_I32("offsetSideband", PROP_SEM_OFFSET_SIDEBAND, offsetSideband),
+    };
+    return cfg_store_array(instrumentHandle, selectorString, "RFmxWLAN_SEMCfgOffsetFrequencyArray", "offset",
+                           PROP_SEM_NUMBER_OF_OFFSETS, arraySize, cols, CFG_COUNT(cols));
+}
+
+/* SemOffsetRelativeLimitStart, SemOffsetRelativeLimitStop per "offset<i>"; SemNumberOfOffsets. */
+EXPORT int32_t RFmxWLAN_SEMCfgOffsetRelativeLimitArray(intptr_t instrumentHandle, const char *selectorString,
+                                                       const double *relativeLimitStart, const double *relativeLimitStop,
+                                                       int32_t arraySize)
+{
+    const cfg_column_t cols[] = {
+        CFG_COL_F64("relativeLimitStart", PROP_SEM_OFFSET_RELATIVE_LIMIT_START, relativeLimitStart),
+        CFG_COL_F64("relativeLimitStop", PROP_SEM_OFFSET_RELATIVE_LIMIT_STOP, relativeLimitStop),
+    };
+    return cfg_store_array(instrumentHandle, selectorString, "RFmxWLAN_SEMCfgOffsetRelativeLimitArray", "offset",
+                           PROP_SEM_NUMBER_OF_OFFSETS, arraySize, cols, CFG_COUNT(cols));
+}
+
+EXPORT int32_t RFmxWLAN_SEMCfgSpan(intptr_t instrumentHandle, const char *selectorString, int32_t spanAuto, double span)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_SEM_SPAN_AUTO, spanAuto),
+        CFG_F64(PROP_SEM_SPAN, span),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_SEMCfgSweepTime(intptr_t instrumentHandle, const char *selectorString,
+                                        int32_t sweepTimeAuto, double sweepTimeInterval)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_SEM_SWEEP_TIME_AUTO, sweepTimeAuto),
+        CFG_F64(PROP_SEM_SWEEP_TIME_INTERVAL, sweepTimeInterval),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- DSSS ModAcc (RFmxWlanMXDsssModAccConfiguration.Configure*) ---- */
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgAcquisitionLength(intptr_t instrumentHandle, const char *selectorString,
+                                                       int32_t acquisitionLengthMode, double acquisitionLength)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_DSSS_MODACC_ACQUISITION_LENGTH_MODE, acquisitionLengthMode),
+        CFG_F64(PROP_DSSS_MODACC_ACQUISITION_LENGTH, acquisitionLength),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgAveraging(intptr_t instrumentHandle, const char *selectorString,
+                                               int32_t averagingEnabled, int32_t averagingCount)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_DSSS_MODACC_AVERAGING_ENABLED, averagingEnabled),
+        CFG_I32(PROP_DSSS_MODACC_AVERAGING_COUNT, averagingCount),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgEVMUnit(intptr_t instrumentHandle, const char *selectorString, int32_t evmUnit)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_DSSS_MODACC_EVM_UNIT, evmUnit) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgMeasurementLength(intptr_t instrumentHandle, const char *selectorString,
+                                                       int32_t measurementOffset, int32_t maximumMeasurementLength)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_DSSS_MODACC_MEASUREMENT_OFFSET, measurementOffset),
+        CFG_I32(PROP_DSSS_MODACC_MAXIMUM_MEASUREMENT_LENGTH, maximumMeasurementLength),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* DsssModAccPowerCustomGateStartTime / StopTime per "gate<i>"; DsssModAccPowerNumberOfCustomGates. */
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgPowerMeasurementCustomGateArray(intptr_t instrumentHandle,
+                                                                     const char *selectorString,
+                                                                     const double *startTime, const double *stopTime,
+                                                                     int32_t arraySize)
+{
+    const cfg_column_t cols[] = {
+        CFG_COL_F64("startTime", PROP_DSSS_MODACC_POWER_CUSTOM_GATE_START_TIME, startTime),
+        CFG_COL_F64("stopTime", PROP_DSSS_MODACC_POWER_CUSTOM_GATE_STOP_TIME, stopTime),
+    };
+    return cfg_store_array(instrumentHandle, selectorString, "RFmxWLAN_DSSSModAccCfgPowerMeasurementCustomGateArray",
+                           "gate", PROP_DSSS_MODACC_POWER_NUMBER_OF_CUSTOM_GATES, arraySize, cols, CFG_COUNT(cols));
+}
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgPowerMeasurementEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                             int32_t powerMeasurementEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_DSSS_MODACC_POWER_MEASUREMENT_ENABLED, powerMeasurementEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_DSSSModAccCfgPowerMeasurementNumberOfCustomGates(intptr_t instrumentHandle,
+                                                                         const char *selectorString,
+                                                                         int32_t numberOfCustomGates)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_DSSS_MODACC_POWER_NUMBER_OF_CUSTOM_GATES, numberOfCustomGates) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ---- OFDM ModAcc (RFmxWlanMXOfdmModAccConfiguration.Configure*; reference waveforms: later) ---- */
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgAcquisitionLength(intptr_t instrumentHandle, const char *selectorString,
+                                                       int32_t acquisitionLengthMode, double acquisitionLength)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_ACQUISITION_LENGTH_MODE, acquisitionLengthMode),
+        CFG_F64(PROP_OFDM_MODACC_ACQUISITION_LENGTH, acquisitionLength),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgAmplitudeTrackingEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                              int32_t amplitudeTrackingEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_AMPLITUDE_TRACKING_ENABLED, amplitudeTrackingEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgAveraging(intptr_t instrumentHandle, const char *selectorString,
+                                               int32_t averagingEnabled, int32_t averagingCount)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_AVERAGING_ENABLED, averagingEnabled),
+        CFG_I32(PROP_OFDM_MODACC_AVERAGING_COUNT, averagingCount),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgChannelEstimationType(intptr_t instrumentHandle, const char *selectorString,
+                                                           int32_t channelEstimationType)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_CHANNEL_ESTIMATION_TYPE, channelEstimationType) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgCommonClockSourceEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                              int32_t commonClockSourceEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_COMMON_CLOCK_SOURCE_ENABLED, commonClockSourceEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgEVMUnit(intptr_t instrumentHandle, const char *selectorString, int32_t evmUnit)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_EVM_UNIT, evmUnit) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgFrequencyErrorEstimationMethod(intptr_t instrumentHandle,
+                                                                    const char *selectorString,
+                                                                    int32_t frequencyErrorEstimationMethod)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_FREQUENCY_ERROR_ESTIMATION_METHOD, frequencyErrorEstimationMethod),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgMeasurementLength(intptr_t instrumentHandle, const char *selectorString,
+                                                       int32_t measurementOffset, int32_t maximumMeasurementLength)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_MEASUREMENT_OFFSET, measurementOffset),
+        CFG_I32(PROP_OFDM_MODACC_MAXIMUM_MEASUREMENT_LENGTH, maximumMeasurementLength),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgMeasurementMode(intptr_t instrumentHandle, const char *selectorString,
+                                                     int32_t measurementMode)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_MEASUREMENT_MODE, measurementMode) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgNoiseCompensationEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                              int32_t noiseCompensationEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_NOISE_COMPENSATION_ENABLED, noiseCompensationEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgOptimizeDynamicRangeForEVM(intptr_t instrumentHandle, const char *selectorString,
+                                                                int32_t optimizeDynamicRangeForEvmEnabled,
+                                                                double optimizeDynamicRangeForEvmMargin)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_OPTIMIZE_DYNAMIC_RANGE_FOR_EVM_ENABLED, optimizeDynamicRangeForEvmEnabled),
+        CFG_F64(PROP_OFDM_MODACC_OPTIMIZE_DYNAMIC_RANGE_FOR_EVM_MARGIN, optimizeDynamicRangeForEvmMargin),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgPhaseTrackingEnabled(intptr_t instrumentHandle, const char *selectorString,
+                                                          int32_t phaseTrackingEnabled)
+{
+    const cfg_value_t v[] = { CFG_I32(PROP_OFDM_MODACC_PHASE_TRACKING_ENABLED, phaseTrackingEnabled) };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgSymbolClockErrorCorrectionEnabled(intptr_t instrumentHandle,
+                                                                       const char *selectorString,
+                                                                       int32_t symbolClockErrorCorrectionEnabled)
+{
+    const cfg_value_t v[] = {
+        CFG_I32(PROP_OFDM_MODACC_SYMBOL_CLOCK_ERROR_CORRECTION_ENABLED, symbolClockErrorCorrectionEnabled),
+    };
+    return cfg_store(instrumentHandle, selectorString, v, CFG_COUNT(v));
+}
+
+/* ======================================================================================
+ * Later sections: measurements (Initiate, Analyze*), fetches.
  * ====================================================================================== */
