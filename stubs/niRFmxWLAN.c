@@ -32,8 +32,8 @@
  *  11. Entry points: attributes (RFmxWLAN_Get/Set/ResetAttribute*, RFmxWLAN_ResetToDefault)
  *  12. Entry points: errors (RFmxWLAN_GetError, RFmxWLAN_GetErrorString)
  *  13. Configuration entry points (RFmxWLAN_*Cfg*, DisableTrigger, SelectMeasurements)
- *  Later sections (measurements, fetches) go after section 13 and reuse the helpers of
- *  sections 2-8; see the "How to write an entry point" note before section 9.
+ *  14. Measurement entry points (run control, analysis, named results, TXP / Power Ramp /
+ *      SEM fetches)
  */
 
 #include <math.h>
@@ -196,8 +196,9 @@ typedef struct signal {
     session_t *session;      /* owner (errors of helpers working on the signal go there) */
     attr_t *attrs;           /* dynamic array */
     size_t n_attrs, cap_attrs;
-    /* Later: measurement records / results of this signal go here (free them in signal_free,
-       and decide in signal_copy_config whether a clone takes them). */
+    /* Measurement records and results of this signal (NULL until the first is stored); see
+       the measurement section. Freed in signal_free; a clone does not take them. */
+    struct meas_state *meas;
     struct signal *next;
 } signal_t;
 
@@ -472,9 +473,11 @@ static signal_t *signal_create(session_t *s, const char *name, size_t len)
 }
 
 static void attr_reset_all(signal_t *sig);
+static void meas_free(struct meas_state *m);   /* measurement section */
 
 static void signal_free(signal_t *sig)
 {
+    meas_free(sig->meas);
     attr_reset_all(sig);
     free(sig->attrs);
     free(sig->name);
@@ -673,6 +676,8 @@ static void signal_copy_config(signal_t *dst, const signal_t *src)
 {
     size_t i;
     if (dst == src) return;
+    meas_free(dst->meas);   /* records and results are not configuration: dst has none */
+    dst->meas = NULL;
     attr_reset_all(dst);
     for (i = 0; i < src->n_attrs; i++) {
         const attr_t *a = &src->attrs[i];
@@ -832,6 +837,10 @@ EXPORT int32_t RFmxWLAN_DeleteSignalConfiguration(intptr_t instrumentHandle, con
 #define NULL_OUT_CHECK(s, p, fn) \
     do { if (!(p)) LEAVE(fail((s), WLAN_ERR_INVALID_ARGUMENT, fn ": NULL out-parameter.")); } while (0)
 
+/* Measurement section: WLAN_ERR_NO_RESULT when `id` is a result attribute of a measurement
+   that the result named in `key` holds no result of (0 for any other attribute). */
+static int32_t result_attr_check(signal_t *sig, const char *key, int32_t id);
+
 EXPORT int32_t RFmxWLAN_GetAttributeI32(intptr_t instrumentHandle, const char *selectorString,
                                         int32_t attributeID, int32_t *attrVal)
 {
@@ -840,6 +849,8 @@ EXPORT int32_t RFmxWLAN_GetAttributeI32(intptr_t instrumentHandle, const char *s
     rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
     if (rc) LEAVE(rc);
     NULL_OUT_CHECK(s, attrVal, "RFmxWLAN_GetAttributeI32");
+    rc = result_attr_check(sig, rest, attributeID);
+    if (rc) LEAVE(rc);
     LEAVE(attr_get_i32(sig, rest, attributeID, attrVal));
 }
 
@@ -882,6 +893,8 @@ EXPORT int32_t RFmxWLAN_GetAttributeF64(intptr_t instrumentHandle, const char *s
     rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
     if (rc) LEAVE(rc);
     NULL_OUT_CHECK(s, attrVal, "RFmxWLAN_GetAttributeF64");
+    rc = result_attr_check(sig, rest, attributeID);
+    if (rc) LEAVE(rc);
     LEAVE(attr_get_f64(sig, rest, attributeID, attrVal));
 }
 
@@ -1643,5 +1656,1689 @@ EXPORT int32_t RFmxWLAN_OFDMModAccCfgSymbolClockErrorCorrectionEnabled(intptr_t 
 }
 
 /* ======================================================================================
- * Later sections: measurements (Initiate, Analyze*), fetches.
+ * 14. Measurement entry points: records, results, run control, analysis of caller data,
+ *     named results, AutoLevel / AutoDetectSignal, GetChannelList, TXP / Power Ramp / SEM
+ *     fetches
+ *
+ * Records. Each signal keeps its results by result name ("" = the default result), in the
+ * order they were first stored. A result holds one record: IQ waveforms (samples with x0 =
+ * time of the first sample and dx = sample interval, in s) or spectra (values in dBm per bin,
+ * x0 = frequency of the first bin and dx = bin spacing, in Hz). Initiate and every Analyze*
+ * store a record under their resultName ("" or NULL = default; a leading "result::" is
+ * dropped), replacing the one of that name; the reset flag is ignored (no averaging).
+ * Initiate acquires 1000 samples of a constant at baseband (a tone at the center frequency)
+ * whose power is the ReferenceLevel, x0 = 0, dx = 1 / (1.25 x ChannelBandwidth; 20 MHz when
+ * unset). Sample power |x|^2 is in mW, dBm = 10 log10 |x|^2.
+ *
+ * Results. When a record is stored, the measurements whose MeasurementEnabled (key "") is set
+ * are computed from it (TXP and Power Ramp need IQ; SEM takes either), kept with the record
+ * for the fetches, and written to the result attributes that the public Get* result methods
+ * read: under "result::NAME" for a named result and "" for the default one; the per-offset
+ * SEM results under subkey(that key, "offset", i). Storing or clearing a result first forgets
+ * its old result attributes. A fetch, or a Get* result read (via result_attr_check, called by
+ * RFmxWLAN_GetAttributeI32/F64), of a result that holds no record or no result of that
+ * measurement fails with WLAN_ERR_NO_RESULT. Fetches and Get* read the result named by the
+ * "result::NAME" part of the selector key (none = default).
+ *   TXP (per IQ waveform): average power = 10 log10(mean |x|^2), peak power = 10 log10(max
+ *     |x|^2); Mean / Maximum / Minimum across the waveforms; power trace = the first
+ *     waveform's sample powers in dBm, with its x0 and dx.
+ *   Power Ramp (first IQ waveform, peak power P): rise time = from the first sample >= 0.1 P
+ *     to the first >= 0.9 P; fall time = from the last sample >= 0.9 P to the last >= 0.1 P;
+ *     rise and fall traces: raw = processed = sample powers (dBm), threshold = 10 log10(0.9 P),
+ *     power reference = 10 log10(P).
+ *   SEM (first waveform): the spectrum is the caller's (relative frequency = frequency -
+ *     CenterFrequency) or, for IQ, the DFT power spectrum |X_k|^2 / N^2 mW with its bins
+ *     centred on 0 (bin m at (m - N/2) / (N dx) Hz, absolute = CenterFrequency + that).
+ *     Carrier: bins with |relative frequency| <= ChannelBandwidth / 2 (20 MHz when unset);
+ *     total aggregated power: all bins. Offset i (SemNumberOfOffsets; SemOffsetStart/Stop-
+ *     Frequency, Sideband, RelativeLimitStart/Stop under "offset<i>"): lower side = bins in
+ *     [-stop, -start], upper = [start, stop], measured per the sideband (Negative 0, Positive
+ *     1, Both 2); limit interpolated linearly in |relative frequency| from start to stop;
+ *     margin = min over the side's bins of (limit - bin power relative to the carrier), Pass
+ *     when >= 0. A side not measured, or with no bins, has NaN powers and margin, status Pass,
+ *     and does not count in the overall status (Pass when every measured side passes).
+ *     Composite mask = carrier power + the limit of the first offset whose measured side
+ *     covers the bin (carrier power alone where none does). Range tests allow 1e-6 of a bin.
+ *
+ * Run control: per signal, a flag set when a record is stored and cleared by Abort;
+ * Wait fails with WLAN_ERR_NOT_INITIATED while it is clear, Check returns it.
+ *
+ * Later (DSSS / OFDM ModAcc): find the record with result_find(sig, name, len) -> rec, and add
+ * their result attribute ids to result_attr_ids[] so that result_attr_check covers them.
  * ====================================================================================== */
+
+/* Attribute ids (RFmxWlanMXPropertyId) read or written here, besides those of section 13. */
+#define PROP_REFERENCE_LEVEL_HEADROOM                            10489852  /* ReferenceLevelHeadroom: F64 */
+#define PROP_DETECTED_STANDARD                                   10485777  /* DetectedStandard: I32 */
+#define PROP_DETECTED_CHANNEL_BANDWIDTH                          10485778  /* DetectedChannelBandwidth: F64 */
+#define PROP_DETECTED_BURST_LENGTH                               10485779  /* DetectedBurstLength: F64 */
+#define PROP_TXP_RESULTS_AVERAGE_POWER_MEAN                      10489865  /* F64 */
+#define PROP_TXP_RESULTS_AVERAGE_POWER_MAXIMUM                   10489877  /* F64 */
+#define PROP_TXP_RESULTS_AVERAGE_POWER_MINIMUM                   10489878  /* F64 */
+#define PROP_TXP_RESULTS_PEAK_POWER_MEAN                         10489879  /* F64 */
+#define PROP_TXP_RESULTS_PEAK_POWER_MAXIMUM                      10489873  /* F64 */
+#define PROP_TXP_RESULTS_PEAK_POWER_MINIMUM                      10489880  /* F64 */
+#define PROP_POWER_RAMP_RESULTS_RISE_TIME_MEAN                   10493976  /* F64 */
+#define PROP_POWER_RAMP_RESULTS_FALL_TIME_MEAN                   10493977  /* F64 */
+#define PROP_SEM_RESULTS_MEASUREMENT_STATUS                      10506267  /* I32 */
+#define PROP_SEM_RESULTS_CARRIER_ABSOLUTE_INTEGRATED_POWER       10506268  /* F64 */
+#define PROP_SEM_RESULTS_CARRIER_ABSOLUTE_PEAK_POWER             10506270  /* F64 */
+#define PROP_SEM_RESULTS_CARRIER_PEAK_FREQUENCY                  10506271  /* F64 */
+#define PROP_SEM_RESULTS_LOWER_OFFSET_MEASUREMENT_STATUS         10506273  /* I32, per offset */
+#define PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_INTEGRATED_POWER  10506274  /* F64, per offset */
+#define PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_INTEGRATED_POWER  10506275
+#define PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_PEAK_POWER        10506276
+#define PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_PEAK_POWER        10506277
+#define PROP_SEM_RESULTS_LOWER_OFFSET_PEAK_FREQUENCY             10506278
+#define PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN                     10506279
+#define PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_ABSOLUTE_POWER      10506280
+#define PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_RELATIVE_POWER      10506281
+#define PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_FREQUENCY           10506282
+#define PROP_SEM_RESULTS_UPPER_OFFSET_MEASUREMENT_STATUS         10506283  /* I32, per offset */
+#define PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_INTEGRATED_POWER  10506284  /* F64, per offset */
+#define PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_INTEGRATED_POWER  10506285
+#define PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_PEAK_POWER        10506286
+#define PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_PEAK_POWER        10506287
+#define PROP_SEM_RESULTS_UPPER_OFFSET_PEAK_FREQUENCY             10506288
+#define PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN                     10506289
+#define PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_ABSOLUTE_POWER      10506290
+#define PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_RELATIVE_POWER      10506291
+#define PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_FREQUENCY           10506292
+
+/* RFmxWlanMXSemOffsetSideband; RFmxWlanMXSem*MeasurementStatus */
+#define SEM_SIDEBAND_NEGATIVE           0
+#define SEM_SIDEBAND_POSITIVE           1
+#define SEM_SIDEBAND_BOTH               2
+#define SEM_STATUS_FAIL                 0
+#define SEM_STATUS_PASS                 1
+
+#define ACQUIRED_SAMPLES                1000      /* samples of the record Initiate acquires */
+#define DEFAULT_CHANNEL_BANDWIDTH       20e6      /* channel bandwidth when unset (0) */
+
+/* ComplexSingle of the C# side: two floats, real then imaginary. */
+typedef struct {
+    float re, im;
+} complex_single_t;
+
+typedef enum {
+    RECORD_IQ = 1,
+    RECORD_SPECTRUM
+} record_kind_t;
+
+/* One waveform of a record: IQ samples (x0, dx in s) or a spectrum (dBm; x0, dx in Hz). */
+typedef struct {
+    double x0, dx;
+    int32_t n;
+    complex_single_t *iq;    /* owned; RECORD_IQ */
+    float *spectrum;         /* owned; RECORD_SPECTRUM */
+} waveform_t;
+
+/* What was measured: one or more waveforms of one kind. */
+typedef struct {
+    record_kind_t kind;
+    waveform_t *waves;       /* owned */
+    int32_t n_waves;
+} record_t;
+
+/* SEM results of one side of one offset. */
+typedef struct {
+    int measured;            /* 0: not measured (sideband) or no bins: NaN values, Pass */
+    int32_t status;          /* SEM_STATUS_* */
+    double total_abs, total_rel, peak_abs, peak_rel, peak_freq;
+    double margin, margin_freq, margin_abs, margin_rel;
+} sem_side_t;
+
+typedef struct {
+    double start, stop, limit_start, limit_stop;
+    int32_t sideband;
+    sem_side_t lower, upper;
+} sem_offset_t;
+
+/* A result: the record stored under a name and what was computed from it. */
+typedef struct result {
+    char *name;              /* "" = default result */
+    record_t rec;
+    int32_t computed;        /* MEASUREMENT_* bits of the results held */
+    /* IQ records: the first waveform's sample powers in dBm (TXP and Power Ramp traces) */
+    float *power_dbm;
+    int32_t power_n;
+    double power_x0, power_dx;
+    /* TXP */
+    double *txp_avg, *txp_peak;    /* per waveform */
+    int32_t txp_n;
+    double txp_avg_mean, txp_avg_max, txp_avg_min, txp_peak_mean, txp_peak_max, txp_peak_min;
+    /* Power Ramp */
+    double ramp_rise, ramp_fall;
+    float ramp_threshold, ramp_reference;
+    /* SEM */
+    float *sem_spectrum, *sem_mask;
+    int32_t sem_n;
+    double sem_f0, sem_df;         /* absolute frequency of bin 0, bin spacing */
+    double sem_carrier_abs, sem_carrier_peak, sem_carrier_peak_freq, sem_total;
+    int32_t sem_status;
+    sem_offset_t *sem_offsets;
+    int32_t sem_n_offsets;
+    struct result *next;
+} result_t;
+
+/* Measurement state of a signal (signal_t.meas). */
+struct meas_state {
+    result_t *results;       /* in the order first stored */
+    int done;                /* a record was stored since the last AbortMeasurements */
+};
+
+/* Result attribute ids and the measurement each belongs to (result_attr_check). */
+static const struct {
+    int32_t id;
+    int32_t measurement;
+} result_attr_ids[] = {
+    { PROP_TXP_RESULTS_AVERAGE_POWER_MEAN, MEASUREMENT_TXP },
+    { PROP_TXP_RESULTS_AVERAGE_POWER_MAXIMUM, MEASUREMENT_TXP },
+    { PROP_TXP_RESULTS_AVERAGE_POWER_MINIMUM, MEASUREMENT_TXP },
+    { PROP_TXP_RESULTS_PEAK_POWER_MEAN, MEASUREMENT_TXP },
+    { PROP_TXP_RESULTS_PEAK_POWER_MAXIMUM, MEASUREMENT_TXP },
+    { PROP_TXP_RESULTS_PEAK_POWER_MINIMUM, MEASUREMENT_TXP },
+    { PROP_POWER_RAMP_RESULTS_RISE_TIME_MEAN, MEASUREMENT_POWER_RAMP },
+    { PROP_POWER_RAMP_RESULTS_FALL_TIME_MEAN, MEASUREMENT_POWER_RAMP },
+    { PROP_SEM_RESULTS_MEASUREMENT_STATUS, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_CARRIER_ABSOLUTE_INTEGRATED_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_CARRIER_ABSOLUTE_PEAK_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_CARRIER_PEAK_FREQUENCY, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_MEASUREMENT_STATUS, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_INTEGRATED_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_INTEGRATED_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_PEAK_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_PEAK_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_PEAK_FREQUENCY, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_ABSOLUTE_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_RELATIVE_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_FREQUENCY, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_MEASUREMENT_STATUS, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_INTEGRATED_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_INTEGRATED_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_PEAK_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_PEAK_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_PEAK_FREQUENCY, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_ABSOLUTE_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_RELATIVE_POWER, MEASUREMENT_SEM },
+    { PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_FREQUENCY, MEASUREMENT_SEM },
+};
+
+/* The measurement (MEASUREMENT_* bit) a result attribute id belongs to; 0 if none. */
+static int32_t result_attr_measurement(int32_t id)
+{
+    size_t i;
+    for (i = 0; i < sizeof result_attr_ids / sizeof result_attr_ids[0]; i++)
+        if (result_attr_ids[i].id == id)
+            return result_attr_ids[i].measurement;
+    return 0;
+}
+
+static const char *measurement_name(int32_t measurement)
+{
+    switch (measurement) {
+    case MEASUREMENT_TXP: return "TXP";
+    case MEASUREMENT_POWER_RAMP: return "Power Ramp";
+    case MEASUREMENT_DSSS_MODACC: return "DSSS ModAcc";
+    case MEASUREMENT_OFDM_MODACC: return "OFDM ModAcc";
+    case MEASUREMENT_SEM: return "SEM";
+    }
+    return "?";
+}
+
+/* --- power helpers ---------------------------------------------------------------------- */
+
+static double sample_power(complex_single_t x)          /* mW */
+{
+    return (double)x.re * x.re + (double)x.im * x.im;
+}
+
+static double dbm(double mw) { return 10.0 * log10(mw); }
+
+static double mw(double dbm_value) { return pow(10.0, dbm_value / 10.0); }
+
+/* Peak power (mW) of an IQ waveform and the index of its first peak sample. */
+static double waveform_peak(const waveform_t *w, int32_t *index)
+{
+    double peak = 0.0;
+    int32_t i, at = 0;
+    for (i = 0; i < w->n; i++) {
+        double p = sample_power(w->iq[i]);
+        if (p > peak) { peak = p; at = i; }
+    }
+    if (index) *index = at;
+    return peak;
+}
+
+/* First (from_end 0) or last (from_end 1) sample index with power >= level mW; -1 if none. */
+static int32_t first_at_or_above(const waveform_t *w, double level, int from_end)
+{
+    int32_t i;
+    if (!from_end) {
+        for (i = 0; i < w->n; i++)
+            if (sample_power(w->iq[i]) >= level) return i;
+    } else {
+        for (i = w->n - 1; i >= 0; i--)
+            if (sample_power(w->iq[i]) >= level) return i;
+    }
+    return -1;
+}
+
+/* --- records and results ---------------------------------------------------------------- */
+
+static void record_free(record_t *rec)
+{
+    int32_t i;
+    for (i = 0; i < rec->n_waves; i++) {
+        free(rec->waves[i].iq);
+        free(rec->waves[i].spectrum);
+    }
+    free(rec->waves);
+    memset(rec, 0, sizeof *rec);
+}
+
+/* A record of n_waves empty waveforms of that kind. */
+static void record_init(record_t *rec, record_kind_t kind, int32_t n_waves)
+{
+    rec->kind = kind;
+    rec->n_waves = n_waves;
+    rec->waves = xmalloc((size_t)n_waves * sizeof *rec->waves);
+    memset(rec->waves, 0, (size_t)n_waves * sizeof *rec->waves);
+}
+
+static void waveform_set_iq(waveform_t *w, double x0, double dx, const complex_single_t *data, int32_t n)
+{
+    w->x0 = x0;
+    w->dx = dx;
+    w->n = n;
+    w->iq = xmalloc((size_t)n * sizeof *w->iq);
+    memcpy(w->iq, data, (size_t)n * sizeof *w->iq);
+}
+
+static void waveform_set_spectrum(waveform_t *w, double x0, double dx, const float *data, int32_t n)
+{
+    w->x0 = x0;
+    w->dx = dx;
+    w->n = n;
+    w->spectrum = xmalloc((size_t)n * sizeof *w->spectrum);
+    memcpy(w->spectrum, data, (size_t)n * sizeof *w->spectrum);
+}
+
+/* Forgets what was computed from the record (not the record). */
+static void result_free_computed(result_t *r)
+{
+    free(r->power_dbm);
+    free(r->txp_avg);
+    free(r->txp_peak);
+    free(r->sem_spectrum);
+    free(r->sem_mask);
+    free(r->sem_offsets);
+    r->power_dbm = NULL;
+    r->txp_avg = r->txp_peak = NULL;
+    r->sem_spectrum = r->sem_mask = NULL;
+    r->sem_offsets = NULL;
+    r->power_n = r->txp_n = r->sem_n = r->sem_n_offsets = 0;
+    r->computed = 0;
+}
+
+static void result_free(result_t *r)
+{
+    result_free_computed(r);
+    record_free(&r->rec);
+    free(r->name);
+    free(r);
+}
+
+static void meas_free(struct meas_state *m)
+{
+    result_t *r, *next;
+    if (!m) return;
+    for (r = m->results; r; r = next) {
+        next = r->next;
+        result_free(r);
+    }
+    free(m);
+}
+
+/* The signal's measurement state, made on first use. */
+static struct meas_state *meas_of(signal_t *sig)
+{
+    if (!sig->meas) {
+        sig->meas = xmalloc(sizeof *sig->meas);
+        memset(sig->meas, 0, sizeof *sig->meas);
+    }
+    return sig->meas;
+}
+
+/*
+ * The result of that name ("" = default) of the signal, or NULL when it holds no record.
+ * For later measurements (ModAcc): its record is result_find(...)->rec.
+ */
+static result_t *result_find(const signal_t *sig, const char *name, size_t len)
+{
+    result_t *r;
+    if (!sig->meas) return NULL;
+    for (r = sig->meas->results; r; r = r->next)
+        if (strlen(r->name) == len && memcmp(r->name, name, len) == 0)
+            return r;
+    return NULL;
+}
+
+/* The result name of a resultName argument: NULL or "" = default; a leading "result::" dropped. */
+static void result_name_arg(const char *arg, const char **name, size_t *len)
+{
+    arg = str_or_empty(arg);
+    if (has_prefix_ci(arg, SELECTOR_RESULT_PREFIX)) arg += strlen(SELECTOR_RESULT_PREFIX);
+    *name = arg;
+    *len = strlen(arg);
+}
+
+/* The key result attributes of that result are written under: "" or "result::NAME". Caller frees. */
+static char *result_key(const char *name)
+{
+    return *name ? str_printf("%s%s", SELECTOR_RESULT_PREFIX, name) : str_dup("");
+}
+
+/* Forgets the result attributes (of every measurement) of the result of that name. */
+static void result_attrs_forget(signal_t *sig, const char *name)
+{
+    size_t i = 0, nlen = strlen(name);
+    while (i < sig->n_attrs) {
+        const attr_t *a = &sig->attrs[i];
+        const char *v;
+        size_t len;
+        selector_part(a->key, SELECTOR_RESULT_PREFIX, &v, &len);
+        if (result_attr_measurement(a->id) && len == nlen && memcmp(v, name, len) == 0)
+            attr_reset(sig, a->key, a->id);   /* moves the last attribute into slot i */
+        else
+            i++;
+    }
+}
+
+/* Unlinks a result, forgets its result attributes and frees it. */
+static void result_remove(signal_t *sig, result_t *r)
+{
+    result_t **pp;
+    for (pp = &sig->meas->results; *pp; pp = &(*pp)->next)
+        if (*pp == r) { *pp = r->next; break; }
+    result_attrs_forget(sig, r->name);
+    result_free(r);
+}
+
+/* Records WLAN_ERR_NO_RESULT naming the signal, the result and (if not 0) the measurement. */
+static int32_t fail_no_result(const signal_t *sig, const char *name, size_t len, int32_t measurement,
+                              int has_record)
+{
+    char *what = len ? str_printf("result \"%.*s\"", (int)len, name) : str_dup("the default result");
+    int32_t rc;
+    if (!has_record)
+        rc = fail(sig->session, WLAN_ERR_NO_RESULT, "Signal \"%s\", %s: nothing has been measured for it.",
+                  sig->name, what);
+    else
+        rc = fail(sig->session, WLAN_ERR_NO_RESULT, "Signal \"%s\", %s: it holds no %s result.",
+                  sig->name, what, measurement_name(measurement));
+    free(what);
+    return rc;
+}
+
+static int32_t result_attr_check(signal_t *sig, const char *key, int32_t id)
+{
+    int32_t measurement = result_attr_measurement(id);
+    const char *name;
+    size_t len;
+    result_t *r;
+    if (!measurement) return WLAN_SUCCESS;
+    selector_part(key, SELECTOR_RESULT_PREFIX, &name, &len);
+    r = result_find(sig, name, len);
+    if (!r || !(r->computed & measurement))
+        return fail_no_result(sig, name, len, measurement, r != NULL);
+    return WLAN_SUCCESS;
+}
+
+/* --- configuration read when a record is stored ----------------------------------------- */
+
+typedef struct {
+    int32_t enabled;               /* MEASUREMENT_* bits */
+    double center_frequency;
+    double channel_bandwidth;      /* DEFAULT_CHANNEL_BANDWIDTH when unset */
+    sem_offset_t *offsets;         /* owned */
+    int32_t n_offsets;
+} meas_config_t;
+
+static int32_t channel_bandwidth(signal_t *sig, double *bw)
+{
+    int32_t rc = attr_get_f64(sig, "", PROP_CHANNEL_BANDWIDTH, bw);
+    if (!rc && *bw == 0.0) *bw = DEFAULT_CHANNEL_BANDWIDTH;
+    return rc;
+}
+
+static int32_t meas_config_read(signal_t *sig, meas_config_t *cfg)
+{
+    static const struct { int32_t id, bit; } enables[] = {
+        { PROP_TXP_MEASUREMENT_ENABLED, MEASUREMENT_TXP },
+        { PROP_POWER_RAMP_MEASUREMENT_ENABLED, MEASUREMENT_POWER_RAMP },
+        { PROP_SEM_MEASUREMENT_ENABLED, MEASUREMENT_SEM },
+    };
+    int32_t rc = 0, i, n = 0, on;
+    size_t k;
+    memset(cfg, 0, sizeof *cfg);
+    for (k = 0; !rc && k < sizeof enables / sizeof enables[0]; k++) {
+        rc = attr_get_i32(sig, "", enables[k].id, &on);
+        if (!rc && on) cfg->enabled |= enables[k].bit;
+    }
+    if (!rc) rc = attr_get_f64(sig, "", PROP_CENTER_FREQUENCY, &cfg->center_frequency);
+    if (!rc) rc = channel_bandwidth(sig, &cfg->channel_bandwidth);
+    if (!rc && (cfg->enabled & MEASUREMENT_SEM)) rc = attr_get_i32(sig, "", PROP_SEM_NUMBER_OF_OFFSETS, &n);
+    if (rc || n <= 0) return rc;
+    cfg->offsets = xmalloc((size_t)n * sizeof *cfg->offsets);
+    memset(cfg->offsets, 0, (size_t)n * sizeof *cfg->offsets);
+    cfg->n_offsets = n;
+    for (i = 0; !rc && i < n; i++) {
+        sem_offset_t *o = &cfg->offsets[i];
+        char *key = subkey("", "offset", i);
+        rc = attr_get_f64(sig, key, PROP_SEM_OFFSET_START_FREQUENCY, &o->start);
+        if (!rc) rc = attr_get_f64(sig, key, PROP_SEM_OFFSET_STOP_FREQUENCY, &o->stop);
+        if (!rc) rc = attr_get_i32(sig, key, PROP_SEM_OFFSET_SIDEBAND, &o->sideband);
+        if (!rc) rc = attr_get_f64(sig, key, PROP_SEM_OFFSET_RELATIVE_LIMIT_START, &o->limit_start);
+        if (!rc) rc = attr_get_f64(sig, key, PROP_SEM_OFFSET_RELATIVE_LIMIT_STOP, &o->limit_stop);
+        free(key);
+    }
+    if (rc) {
+        free(cfg->offsets);
+        cfg->offsets = NULL;
+        cfg->n_offsets = 0;
+    }
+    return rc;
+}
+
+/* --- computing the results --------------------------------------------------------------- */
+
+static void compute_power_trace(result_t *r)
+{
+    const waveform_t *w = &r->rec.waves[0];
+    int32_t i;
+    r->power_n = w->n;
+    r->power_x0 = w->x0;
+    r->power_dx = w->dx;
+    r->power_dbm = xmalloc((size_t)w->n * sizeof *r->power_dbm);
+    for (i = 0; i < w->n; i++)
+        r->power_dbm[i] = (float)dbm(sample_power(w->iq[i]));
+}
+
+static void compute_txp(result_t *r)
+{
+    int32_t k, i, n = r->rec.n_waves;
+    r->txp_n = n;
+    r->txp_avg = xmalloc((size_t)n * sizeof *r->txp_avg);
+    r->txp_peak = xmalloc((size_t)n * sizeof *r->txp_peak);
+    r->txp_avg_mean = r->txp_peak_mean = 0.0;
+    for (k = 0; k < n; k++) {
+        const waveform_t *w = &r->rec.waves[k];
+        double sum = 0.0;
+        for (i = 0; i < w->n; i++) sum += sample_power(w->iq[i]);
+        r->txp_avg[k] = dbm(sum / w->n);
+        r->txp_peak[k] = dbm(waveform_peak(w, NULL));
+        if (k == 0 || r->txp_avg[k] > r->txp_avg_max) r->txp_avg_max = r->txp_avg[k];
+        if (k == 0 || r->txp_avg[k] < r->txp_avg_min) r->txp_avg_min = r->txp_avg[k];
+        if (k == 0 || r->txp_peak[k] > r->txp_peak_max) r->txp_peak_max = r->txp_peak[k];
+        if (k == 0 || r->txp_peak[k] < r->txp_peak_min) r->txp_peak_min = r->txp_peak[k];
+        r->txp_avg_mean += r->txp_avg[k] / n;
+        r->txp_peak_mean += r->txp_peak[k] / n;
+    }
+    r->computed |= MEASUREMENT_TXP;
+}
+
+static void compute_power_ramp(result_t *r)
+{
+    const waveform_t *w = &r->rec.waves[0];
+    double peak = waveform_peak(w, NULL);
+    int32_t rise10 = first_at_or_above(w, 0.1 * peak, 0), rise90 = first_at_or_above(w, 0.9 * peak, 0);
+    int32_t fall90 = first_at_or_above(w, 0.9 * peak, 1), fall10 = first_at_or_above(w, 0.1 * peak, 1);
+    r->ramp_rise = (rise90 - rise10) * w->dx;
+    r->ramp_fall = (fall10 - fall90) * w->dx;
+    r->ramp_threshold = (float)dbm(0.9 * peak);
+    r->ramp_reference = (float)dbm(peak);
+    r->computed |= MEASUREMENT_POWER_RAMP;
+}
+
+/*
+ * The SEM spectrum of the first waveform: bin powers in mW (*p, n bins) and the relative
+ * frequency of bin 0 and the bin spacing. IQ: DFT power spectrum, bins centred on 0.
+ */
+static void sem_spectrum(const record_t *rec, double center, double **p, int32_t *n, double *f0_rel, double *df)
+{
+    const waveform_t *w = &rec->waves[0];
+    int32_t m, i, N = w->n, half = w->n / 2;
+    *n = N;
+    *p = xmalloc((size_t)N * sizeof **p);
+    if (rec->kind == RECORD_SPECTRUM) {
+        for (m = 0; m < N; m++) (*p)[m] = mw(w->spectrum[m]);
+        *f0_rel = w->x0 - center;
+        *df = w->dx;
+        return;
+    } else {
+        double *c = xmalloc((size_t)N * sizeof *c), *s = xmalloc((size_t)N * sizeof *s);
+        const double two_pi = 6.283185307179586476925;
+        for (i = 0; i < N; i++) {
+            c[i] = cos(two_pi * i / N);
+            s[i] = sin(two_pi * i / N);
+        }
+        for (m = 0; m < N; m++) {
+            int32_t k = ((m - half) % N + N) % N;   /* the DFT bin shown at position m */
+            int32_t idx = 0;                        /* k * i mod N */
+            double re = 0.0, im = 0.0;
+            for (i = 0; i < N; i++) {
+                double xr = w->iq[i].re, xi = w->iq[i].im;
+                /* x * e^{-j 2 pi k i / N} */
+                re += xr * c[idx] + xi * s[idx];
+                im += xi * c[idx] - xr * s[idx];
+                idx += k;
+                if (idx >= N) idx -= N;
+            }
+            (*p)[m] = (re * re + im * im) / ((double)N * N);
+        }
+        free(c);
+        free(s);
+        *df = 1.0 / (N * w->dx);
+        *f0_rel = -half * *df;
+    }
+}
+
+/* Limit (dB relative to the carrier) of an offset at |relative frequency| f. */
+static double sem_limit(const sem_offset_t *o, double f)
+{
+    if (o->stop == o->start) return o->limit_start;
+    return o->limit_start + (o->limit_stop - o->limit_start) * (f - o->start) / (o->stop - o->start);
+}
+
+static int in_range(double f, double lo, double hi, double tol)
+{
+    return f >= lo - tol && f <= hi + tol;
+}
+
+/* A side not measured (sideband) or without bins: NaN values, status Pass. */
+static void sem_side_unmeasured(sem_side_t *side)
+{
+    side->measured = 0;
+    side->status = SEM_STATUS_PASS;
+    side->total_abs = side->total_rel = side->peak_abs = side->peak_rel = side->peak_freq = NAN;
+    side->margin = side->margin_freq = side->margin_abs = side->margin_rel = NAN;
+}
+
+/* Results of one side (lower: bins in [-stop, -start]; upper: [start, stop]). */
+static void sem_side(sem_side_t *side, const sem_offset_t *o, int upper, const double *p, int32_t n,
+                     double f0_rel, double df, double center_abs, double carrier, double tol)
+{
+    double sum = 0.0, lo = upper ? o->start : -o->stop, hi = upper ? o->stop : -o->start;
+    int32_t m, bins = 0, peak_at = -1, margin_at = -1;
+    double peak = 0.0, margin = 0.0;
+    for (m = 0; m < n; m++) {
+        double f = f0_rel + m * df, rel, lim;
+        if (!in_range(f, lo, hi, tol)) continue;
+        bins++;
+        sum += p[m];
+        if (peak_at < 0 || p[m] > peak) { peak = p[m]; peak_at = m; }
+        rel = dbm(p[m]) - carrier;
+        lim = sem_limit(o, fabs(f));
+        if (margin_at < 0 || lim - rel < margin) { margin = lim - rel; margin_at = m; }
+    }
+    if (!bins) {
+        sem_side_unmeasured(side);
+        return;
+    }
+    side->measured = 1;
+    side->total_abs = dbm(sum);
+    side->total_rel = side->total_abs - carrier;
+    side->peak_abs = dbm(peak);
+    side->peak_rel = side->peak_abs - carrier;
+    side->peak_freq = center_abs + f0_rel + peak_at * df;
+    side->margin = margin;
+    side->margin_freq = center_abs + f0_rel + margin_at * df;
+    side->margin_abs = dbm(p[margin_at]);
+    side->margin_rel = side->margin_abs - carrier;
+    side->status = margin >= 0.0 ? SEM_STATUS_PASS : SEM_STATUS_FAIL;
+}
+
+static void compute_sem(result_t *r, const meas_config_t *cfg)
+{
+    double *p, f0_rel, df, tol, sum = 0.0, carrier_sum = 0.0, carrier_peak = 0.0;
+    int32_t n, m, i, carrier_peak_at = -1, status = SEM_STATUS_PASS;
+    /* Absolute frequency = base + relative: the center frequency (a caller's spectrum has
+       its own frequencies: base + (x0 - center) = x0). */
+    double base = cfg->center_frequency;
+    sem_spectrum(&r->rec, cfg->center_frequency, &p, &n, &f0_rel, &df);
+    tol = 1e-6 * fabs(df);
+    for (m = 0; m < n; m++) {
+        double f = f0_rel + m * df;
+        sum += p[m];
+        if (fabs(f) <= cfg->channel_bandwidth / 2 + tol) {
+            carrier_sum += p[m];
+            if (carrier_peak_at < 0 || p[m] > carrier_peak) { carrier_peak = p[m]; carrier_peak_at = m; }
+        }
+    }
+    r->sem_total = dbm(sum);
+    r->sem_carrier_abs = dbm(carrier_sum);
+    r->sem_carrier_peak = carrier_peak_at < 0 ? NAN : dbm(carrier_peak);
+    r->sem_carrier_peak_freq = carrier_peak_at < 0 ? NAN : base + f0_rel + carrier_peak_at * df;
+
+    r->sem_n_offsets = cfg->n_offsets;
+    r->sem_offsets = xmalloc((size_t)(cfg->n_offsets ? cfg->n_offsets : 1) * sizeof *r->sem_offsets);
+    for (i = 0; i < cfg->n_offsets; i++) {
+        sem_offset_t *o = &r->sem_offsets[i];
+        *o = cfg->offsets[i];
+        if (o->sideband == SEM_SIDEBAND_NEGATIVE || o->sideband == SEM_SIDEBAND_BOTH)
+            sem_side(&o->lower, o, 0, p, n, f0_rel, df, base, r->sem_carrier_abs, tol);
+        else
+            sem_side_unmeasured(&o->lower);
+        if (o->sideband == SEM_SIDEBAND_POSITIVE || o->sideband == SEM_SIDEBAND_BOTH)
+            sem_side(&o->upper, o, 1, p, n, f0_rel, df, base, r->sem_carrier_abs, tol);
+        else
+            sem_side_unmeasured(&o->upper);
+        if ((o->lower.measured && o->lower.status != SEM_STATUS_PASS) ||
+            (o->upper.measured && o->upper.status != SEM_STATUS_PASS))
+            status = SEM_STATUS_FAIL;
+    }
+    r->sem_status = status;
+
+    r->sem_n = n;
+    r->sem_f0 = base + f0_rel;
+    r->sem_df = df;
+    r->sem_spectrum = xmalloc((size_t)n * sizeof *r->sem_spectrum);
+    r->sem_mask = xmalloc((size_t)n * sizeof *r->sem_mask);
+    for (m = 0; m < n; m++) {
+        double f = f0_rel + m * df, limit = 0.0;
+        r->sem_spectrum[m] = (float)dbm(p[m]);
+        for (i = 0; i < r->sem_n_offsets; i++) {
+            const sem_offset_t *o = &r->sem_offsets[i];
+            if ((o->lower.measured && in_range(f, -o->stop, -o->start, tol)) ||
+                (o->upper.measured && in_range(f, o->start, o->stop, tol))) {
+                limit = sem_limit(o, fabs(f));
+                break;
+            }
+        }
+        r->sem_mask[m] = (float)(r->sem_carrier_abs + limit);
+    }
+    free(p);
+    r->computed |= MEASUREMENT_SEM;
+}
+
+/* Writes the result attributes of what r holds, under its key. */
+static void result_attrs_write(signal_t *sig, const result_t *r)
+{
+    char *key = result_key(r->name);
+    int32_t i;
+    if (r->computed & MEASUREMENT_TXP) {
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_AVERAGE_POWER_MEAN, r->txp_avg_mean);
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_AVERAGE_POWER_MAXIMUM, r->txp_avg_max);
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_AVERAGE_POWER_MINIMUM, r->txp_avg_min);
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_PEAK_POWER_MEAN, r->txp_peak_mean);
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_PEAK_POWER_MAXIMUM, r->txp_peak_max);
+        attr_set_f64(sig, key, PROP_TXP_RESULTS_PEAK_POWER_MINIMUM, r->txp_peak_min);
+    }
+    if (r->computed & MEASUREMENT_POWER_RAMP) {
+        attr_set_f64(sig, key, PROP_POWER_RAMP_RESULTS_RISE_TIME_MEAN, r->ramp_rise);
+        attr_set_f64(sig, key, PROP_POWER_RAMP_RESULTS_FALL_TIME_MEAN, r->ramp_fall);
+    }
+    if (r->computed & MEASUREMENT_SEM) {
+        attr_set_i32(sig, key, PROP_SEM_RESULTS_MEASUREMENT_STATUS, r->sem_status);
+        attr_set_f64(sig, key, PROP_SEM_RESULTS_CARRIER_ABSOLUTE_INTEGRATED_POWER, r->sem_carrier_abs);
+        attr_set_f64(sig, key, PROP_SEM_RESULTS_CARRIER_ABSOLUTE_PEAK_POWER, r->sem_carrier_peak);
+        attr_set_f64(sig, key, PROP_SEM_RESULTS_CARRIER_PEAK_FREQUENCY, r->sem_carrier_peak_freq);
+        for (i = 0; i < r->sem_n_offsets; i++) {
+            const sem_side_t *lo = &r->sem_offsets[i].lower, *up = &r->sem_offsets[i].upper;
+            char *k = subkey(key, "offset", i);
+            attr_set_i32(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_MEASUREMENT_STATUS, lo->status);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_INTEGRATED_POWER, lo->total_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_INTEGRATED_POWER, lo->total_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_ABSOLUTE_PEAK_POWER, lo->peak_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_RELATIVE_PEAK_POWER, lo->peak_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_PEAK_FREQUENCY, lo->peak_freq);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN, lo->margin);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_ABSOLUTE_POWER, lo->margin_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_RELATIVE_POWER, lo->margin_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_LOWER_OFFSET_MARGIN_FREQUENCY, lo->margin_freq);
+            attr_set_i32(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_MEASUREMENT_STATUS, up->status);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_INTEGRATED_POWER, up->total_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_INTEGRATED_POWER, up->total_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_ABSOLUTE_PEAK_POWER, up->peak_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_RELATIVE_PEAK_POWER, up->peak_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_PEAK_FREQUENCY, up->peak_freq);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN, up->margin);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_ABSOLUTE_POWER, up->margin_abs);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_RELATIVE_POWER, up->margin_rel);
+            attr_set_f64(sig, k, PROP_SEM_RESULTS_UPPER_OFFSET_MARGIN_FREQUENCY, up->margin_freq);
+            free(k);
+        }
+    }
+    free(key);
+}
+
+/*
+ * Stores a record (taking it over) under the result name: replaces that result's record,
+ * computes the enabled measurements, writes their result attributes and sets the done flag.
+ * On an error (a configuration attribute of another type) nothing is stored.
+ */
+static int32_t result_store(signal_t *sig, const char *name, size_t len, record_t *rec)
+{
+    meas_config_t cfg;
+    struct meas_state *m;
+    result_t *r, **pp;
+    int32_t rc = meas_config_read(sig, &cfg);
+    if (rc) {
+        record_free(rec);
+        return rc;
+    }
+    m = meas_of(sig);
+    r = result_find(sig, name, len);
+    if (r) {
+        result_attrs_forget(sig, r->name);
+        result_free_computed(r);
+        record_free(&r->rec);
+    } else {
+        r = xmalloc(sizeof *r);
+        memset(r, 0, sizeof *r);
+        r->name = str_ndup(name, len);
+        for (pp = &m->results; *pp; pp = &(*pp)->next) {}
+        *pp = r;
+    }
+    r->rec = *rec;
+    memset(rec, 0, sizeof *rec);
+    if (r->rec.kind == RECORD_IQ) {
+        compute_power_trace(r);
+        if (cfg.enabled & MEASUREMENT_TXP) compute_txp(r);
+        if (cfg.enabled & MEASUREMENT_POWER_RAMP) compute_power_ramp(r);
+    }
+    if (cfg.enabled & MEASUREMENT_SEM) compute_sem(r, &cfg);
+    free(cfg.offsets);
+    result_attrs_write(sig, r);
+    m->done = 1;
+    return WLAN_SUCCESS;
+}
+
+/* The record Initiate acquires: ACQUIRED_SAMPLES of a constant of power ReferenceLevel. */
+static int32_t acquire(signal_t *sig, record_t *rec)
+{
+    double level, bw;
+    complex_single_t *x;
+    int32_t i, rc = attr_get_f64(sig, "", PROP_REFERENCE_LEVEL, &level);
+    if (!rc) rc = channel_bandwidth(sig, &bw);
+    if (rc) return rc;
+    x = xmalloc(ACQUIRED_SAMPLES * sizeof *x);
+    for (i = 0; i < ACQUIRED_SAMPLES; i++) {
+        x[i].re = (float)sqrt(mw(level));
+        x[i].im = 0.0f;
+    }
+    record_init(rec, RECORD_IQ, 1);
+    waveform_set_iq(&rec->waves[0], 0.0, 1.0 / (1.25 * bw), x, ACQUIRED_SAMPLES);
+    free(x);
+    return WLAN_SUCCESS;
+}
+
+/* The IQ record AutoLevel and AutoDetectSignal look at (*rec): the default result's if it
+   holds IQ, else one acquired into *tmp as Initiate does (not stored; the caller frees *tmp). */
+static int32_t level_record(signal_t *sig, record_t *tmp, const record_t **rec)
+{
+    result_t *r = result_find(sig, "", 0);
+    if (r && r->rec.kind == RECORD_IQ) {
+        *rec = &r->rec;
+        return WLAN_SUCCESS;
+    }
+    *rec = tmp;
+    return acquire(sig, tmp);
+}
+
+/* Detected standard and bandwidth (the configured ones) and burst length of an IQ waveform. */
+static int32_t auto_detect(signal_t *sig, const waveform_t *w)
+{
+    int32_t standard, first, last, rc = attr_get_i32(sig, "", PROP_STANDARD, &standard);
+    double bw, peak;
+    if (!rc) rc = channel_bandwidth(sig, &bw);
+    if (rc) return rc;
+    peak = waveform_peak(w, NULL);
+    first = first_at_or_above(w, 0.1 * peak, 0);
+    last = first_at_or_above(w, 0.1 * peak, 1);
+    attr_set_i32(sig, "", PROP_DETECTED_STANDARD, standard);
+    attr_set_f64(sig, "", PROP_DETECTED_CHANNEL_BANDWIDTH, bw);
+    attr_set_f64(sig, "", PROP_DETECTED_BURST_LENGTH, first < 0 ? 0.0 : (last - first + 1) * w->dx);
+    return WLAN_SUCCESS;
+}
+
+/* Checks the samples of an IQ argument: n > 0, data not NULL, dx > 0. */
+static int32_t check_iq_arg(session_t *s, const char *fn, const void *data, int32_t n, double dx)
+{
+    if (n <= 0 || !data)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: no samples (array size %d%s).", fn, (int)n,
+                    data ? "" : ", NULL array");
+    if (!(dx > 0.0))
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: sample interval dx = %g must be positive.", fn, dx);
+    return WLAN_SUCCESS;
+}
+
+static int32_t check_spectrum_arg(session_t *s, const char *fn, const void *data, int32_t n)
+{
+    if (n <= 0 || !data)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: no spectrum bins (array size %d%s).", fn, (int)n,
+                    data ? "" : ", NULL array");
+    return WLAN_SUCCESS;
+}
+
+/* --- fetch helpers ----------------------------------------------------------------------- */
+
+/*
+ * Resolves a fetch: the session, the signal, and the result named in the selector key
+ * ("result::NAME"; none = default) holding a result of `measurement`, else WLAN_ERR_NO_RESULT.
+ */
+static int32_t fetch_begin(intptr_t h, const char *sel, int32_t measurement,
+                           session_t **s, result_t **r, const char **rest)
+{
+    signal_t *sig;
+    const char *name;
+    size_t len;
+    int32_t rc = resolve(h, sel, s, &sig, rest);
+    *r = NULL;
+    if (rc) return rc;
+    selector_part(*rest, SELECTOR_RESULT_PREFIX, &name, &len);
+    *r = result_find(sig, name, len);
+    if (!*r || !((*r)->computed & measurement)) {
+        rc = fail_no_result(sig, name, len, measurement, *r != NULL);
+        *r = NULL;
+    }
+    return rc;
+}
+
+/*
+ * The two-call protocol of array fetches: *actual = n; arraySize 0 (buffers may be NULL)
+ * copies nothing; arraySize > 0 copies *count = min(arraySize, n) elements into every buffer
+ * (none may be NULL). bufs lists the caller's buffers.
+ */
+static int32_t array_out(session_t *s, const char *fn, int32_t n, int32_t arraySize, int32_t *actual,
+                         const void *const *bufs, int n_bufs, int32_t *count)
+{
+    int i;
+    *count = 0;
+    if (!actual)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL actualArraySize out-parameter.", fn);
+    if (arraySize < 0)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: array size %d.", fn, (int)arraySize);
+    if (arraySize > 0)
+        for (i = 0; i < n_bufs; i++)
+            if (!bufs[i])
+                return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL array with array size %d.", fn, (int)arraySize);
+    *actual = n;
+    *count = arraySize < n ? arraySize : n;
+    return WLAN_SUCCESS;
+}
+
+/* The SEM offset a per-offset fetch names ("offset<i>" in the selector key; none = offset 0). */
+static int32_t sem_offset_arg(session_t *s, const result_t *r, const char *rest, const sem_offset_t **o)
+{
+    const char *v;
+    size_t len;
+    long index = 0;
+    *o = NULL;
+    if (selector_part(rest, "offset", &v, &len)) {
+        char buf[16];
+        char *end;
+        if (len == 0 || len >= sizeof buf)
+            return fail(s, WLAN_ERR_INVALID_ARGUMENT, "Offset \"%.*s\" is not an offset number.", (int)len, v);
+        memcpy(buf, v, len);
+        buf[len] = '\0';
+        index = strtol(buf, &end, 10);
+        if (*end)
+            return fail(s, WLAN_ERR_INVALID_ARGUMENT, "Offset \"%s\" is not an offset number.", buf);
+    }
+    if (index < 0 || index >= r->sem_n_offsets)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "SEM offset %ld: the result has %d offsets.",
+                    index, (int)r->sem_n_offsets);
+    *o = &r->sem_offsets[index];
+    return WLAN_SUCCESS;
+}
+
+#define OUT_CHECK(s, cond, fn) \
+    do { if (!(cond)) LEAVE(fail((s), WLAN_ERR_INVALID_ARGUMENT, fn ": NULL out-parameter.")); } while (0)
+
+/* --- run control ------------------------------------------------------------------------- */
+
+/* Acquires a record (see acquire) and stores it under resultName with its results. */
+EXPORT int32_t RFmxWLAN_Initiate(intptr_t instrumentHandle, const char *selectorString, const char *resultName)
+{
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; record_t rec; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc) rc = acquire(sig, &rec);
+    if (!rc) {
+        result_name_arg(resultName, &name, &len);
+        rc = result_store(sig, name, len, &rec);
+    }
+    LEAVE(rc);
+}
+
+/* Done at once when a measurement was stored since the last abort; WLAN_ERR_NOT_INITIATED if not. */
+EXPORT int32_t RFmxWLAN_WaitForMeasurementComplete(intptr_t instrumentHandle, const char *selectorString,
+                                                   double timeout)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc && !(sig->meas && sig->meas->done))
+        rc = fail(s, WLAN_ERR_NOT_INITIATED, "Signal \"%s\": nothing to wait for.", sig->name);
+    LEAVE(rc);
+}
+
+/* *isDone = 1 when a measurement was stored since the last abort, else 0. */
+EXPORT int32_t RFmxWLAN_CheckMeasurementStatus(intptr_t instrumentHandle, const char *selectorString,
+                                               int32_t *isDone)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, isDone, "RFmxWLAN_CheckMeasurementStatus");
+    *isDone = sig->meas && sig->meas->done;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* Clears the done flag (stored results stay). */
+EXPORT int32_t RFmxWLAN_AbortMeasurements(intptr_t instrumentHandle, const char *selectorString)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc && sig->meas) sig->meas->done = 0;
+    LEAVE(rc);
+}
+
+/* Nothing to apply in the stand-in: succeeds for an existing signal. */
+EXPORT int32_t RFmxWLAN_Commit(intptr_t instrumentHandle, const char *selectorString)
+{
+    session_t *s; signal_t *sig; const char *rest;
+    ENTER();
+    LEAVE(resolve(instrumentHandle, selectorString, &s, &sig, &rest));
+}
+
+/* No trigger to send in the stand-in: succeeds for an open session. */
+EXPORT int32_t RFmxWLAN_SendSoftwareEdgeTrigger(intptr_t instrumentHandle)
+{
+    session_t *s;
+    ENTER();
+    LEAVE(session_get(instrumentHandle, &s));
+}
+
+/* --- analysis of caller data ------------------------------------------------------------- */
+
+static int32_t analyze_iq(intptr_t h, const char *fn, const char *sel, const char *resultName,
+                          double x0, double dx, const complex_single_t *data, int32_t n)
+{
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; record_t rec; int32_t rc;
+    rc = resolve(h, sel, &s, &sig, &rest);
+    if (!rc) rc = check_iq_arg(s, fn, data, n, dx);
+    if (rc) return rc;
+    record_init(&rec, RECORD_IQ, 1);
+    waveform_set_iq(&rec.waves[0], x0, dx, data, n);
+    result_name_arg(resultName, &name, &len);
+    return result_store(sig, name, len, &rec);
+}
+
+static int32_t analyze_spectrum(intptr_t h, const char *fn, const char *sel, const char *resultName,
+                                double x0, double dx, const float *data, int32_t n)
+{
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; record_t rec; int32_t rc;
+    rc = resolve(h, sel, &s, &sig, &rest);
+    if (!rc) rc = check_spectrum_arg(s, fn, data, n);
+    if (rc) return rc;
+    record_init(&rec, RECORD_SPECTRUM, 1);
+    waveform_set_spectrum(&rec.waves[0], x0, dx, data, n);
+    result_name_arg(resultName, &name, &len);
+    return result_store(sig, name, len, &rec);
+}
+
+EXPORT int32_t RFmxWLAN_AnalyzeIQ1Waveform(intptr_t instrumentHandle, const char *selectorString,
+                                           const char *resultName, double x0, double dx,
+                                           const complex_single_t *complexWaveformData, int32_t arraySize,
+                                           int32_t reset, int64_t reserved)
+{
+    (void)reset; (void)reserved;
+    ENTER();
+    LEAVE(analyze_iq(instrumentHandle, "RFmxWLAN_AnalyzeIQ1Waveform", selectorString, resultName,
+                     x0, dx, complexWaveformData, arraySize));
+}
+
+/* x0 = frequency of the first bin, dx = bin spacing (Hz); values in dBm. */
+EXPORT int32_t RFmxWLAN_AnalyzeSpectrum1Waveform(intptr_t instrumentHandle, const char *selectorString,
+                                                 const char *resultName, double x0, double dx,
+                                                 const float *spectrumData, int32_t arraySize,
+                                                 int32_t reset, int64_t reserved)
+{
+    (void)reset; (void)reserved;
+    ENTER();
+    LEAVE(analyze_spectrum(instrumentHandle, "RFmxWLAN_AnalyzeSpectrum1Waveform", selectorString, resultName,
+                           x0, dx, spectrumData, arraySize));
+}
+
+/* Obsolete form of AnalyzeIQ1Waveform; *averagingDone = 1 (no averaging). */
+EXPORT int32_t RFmxWLAN_AnalyzeIQ(intptr_t instrumentHandle, const char *selectorString, const char *resultName,
+                                  double x0, double dx, const complex_single_t *complexWaveformData,
+                                  int32_t arraySize, int32_t reset, int32_t *averagingDone)
+{
+    int32_t rc;
+    (void)reset;
+    ENTER();
+    rc = analyze_iq(instrumentHandle, "RFmxWLAN_AnalyzeIQ", selectorString, resultName,
+                    x0, dx, complexWaveformData, arraySize);
+    if (!rc && averagingDone) *averagingDone = 1;
+    LEAVE(rc);
+}
+
+/* Obsolete form of AnalyzeSpectrum1Waveform; *averagingDone = 1 (no averaging). */
+EXPORT int32_t RFmxWLAN_AnalyzeSpectrum(intptr_t instrumentHandle, const char *selectorString,
+                                        const char *resultName, double x0, double dx, const float *spectrumData,
+                                        int32_t arraySize, int32_t reset, int32_t *averagingDone)
+{
+    int32_t rc;
+    (void)reset;
+    ENTER();
+    rc = analyze_spectrum(instrumentHandle, "RFmxWLAN_AnalyzeSpectrum", selectorString, resultName,
+                          x0, dx, spectrumData, arraySize);
+    if (!rc && averagingDone) *averagingDone = 1;
+    LEAVE(rc);
+}
+
+/* arraySize waveforms: waveform i has iqSize[i] samples (concatenated in complexWaveformData)
+   and x0[i], dx[i]. One record of them all. */
+EXPORT int32_t RFmxWLAN_AnalyzeNWaveformsIQ(intptr_t instrumentHandle, const char *selectorString,
+                                            const char *resultName, const double *x0, const double *dx,
+                                            const complex_single_t *complexWaveformData, const int32_t *iqSize,
+                                            int32_t arraySize, int32_t reset)
+{
+    static const char fn[] = "RFmxWLAN_AnalyzeNWaveformsIQ";
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; record_t rec;
+    int32_t rc, i;
+    size_t offset = 0;
+    (void)reset;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    if (arraySize <= 0 || !x0 || !dx || !iqSize)
+        LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: no waveforms (array size %d).", fn, (int)arraySize));
+    for (i = 0; i < arraySize; i++) {
+        rc = check_iq_arg(s, fn, complexWaveformData, iqSize[i], dx[i]);
+        if (rc) LEAVE(rc);
+    }
+    record_init(&rec, RECORD_IQ, arraySize);
+    for (i = 0; i < arraySize; i++) {
+        waveform_set_iq(&rec.waves[i], x0[i], dx[i], complexWaveformData + offset, iqSize[i]);
+        offset += (size_t)iqSize[i];
+    }
+    result_name_arg(resultName, &name, &len);
+    LEAVE(result_store(sig, name, len, &rec));
+}
+
+/* Like AnalyzeNWaveformsIQ, for spectra (x0 = first bin frequency, dx = bin spacing). */
+EXPORT int32_t RFmxWLAN_AnalyzeNWaveformsSpectrum(intptr_t instrumentHandle, const char *selectorString,
+                                                  const char *resultName, const double *x0, const double *dx,
+                                                  const float *spectrumData, const int32_t *spectrumSize,
+                                                  int32_t arraySize, int32_t reset)
+{
+    static const char fn[] = "RFmxWLAN_AnalyzeNWaveformsSpectrum";
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; record_t rec;
+    int32_t rc, i;
+    size_t offset = 0;
+    (void)reset;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    if (arraySize <= 0 || !x0 || !dx || !spectrumSize)
+        LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: no spectra (array size %d).", fn, (int)arraySize));
+    for (i = 0; i < arraySize; i++) {
+        rc = check_spectrum_arg(s, fn, spectrumData, spectrumSize[i]);
+        if (rc) LEAVE(rc);
+    }
+    record_init(&rec, RECORD_SPECTRUM, arraySize);
+    for (i = 0; i < arraySize; i++) {
+        waveform_set_spectrum(&rec.waves[i], x0[i], dx[i], spectrumData + offset, spectrumSize[i]);
+        offset += (size_t)spectrumSize[i];
+    }
+    result_name_arg(resultName, &name, &len);
+    LEAVE(result_store(sig, name, len, &rec));
+}
+
+/* --- named results ----------------------------------------------------------------------- */
+
+/*
+ * resultNames = the signal's non-default result names, comma-separated, in creation order;
+ * *actualResultNamesSize = its length + 1 (always); resultNamesBufferSize 0 copies nothing
+ * (the wrapper's size query), > 0 copies (truncating) into resultNames.
+ * *defaultResultExists = 1 when the default result holds a record.
+ */
+EXPORT int32_t RFmxWLAN_GetAllNamedResultNames(intptr_t instrumentHandle, const char *selectorString,
+                                               char *resultNames, int32_t resultNamesBufferSize,
+                                               int32_t *actualResultNamesSize, int32_t *defaultResultExists)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    char *names = str_dup("");
+    const result_t *r;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc && (!actualResultNamesSize || !defaultResultExists))
+        rc = fail(s, WLAN_ERR_INVALID_ARGUMENT, "RFmxWLAN_GetAllNamedResultNames: NULL out-parameter.");
+    if (rc) {
+        free(names);
+        LEAVE(rc);
+    }
+    *defaultResultExists = result_find(sig, "", 0) != NULL;
+    for (r = sig->meas ? sig->meas->results : NULL; r; r = r->next) {
+        char *more;
+        if (!*r->name) continue;
+        more = *names ? str_printf("%s,%s", names, r->name) : str_dup(r->name);
+        free(names);
+        names = more;
+    }
+    *actualResultNamesSize = (int32_t)strlen(names) + 1;
+    rc = resultNamesBufferSize == 0 ? WLAN_SUCCESS
+                                    : copy_string_out(s, names, resultNamesBufferSize, resultNames);
+    free(names);
+    LEAVE(rc);
+}
+
+/* Forgets the record and the result attributes of the result the selector names ("result::NAME";
+   none = default). Nothing to do when it holds no record. */
+EXPORT int32_t RFmxWLAN_ClearNamedResult(intptr_t instrumentHandle, const char *selectorString)
+{
+    session_t *s; signal_t *sig; const char *rest, *name; size_t len; result_t *r; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    selector_part(rest, SELECTOR_RESULT_PREFIX, &name, &len);
+    r = result_find(sig, name, len);
+    if (r) result_remove(sig, r);
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* Forgets every result of the signal, the default one included. */
+EXPORT int32_t RFmxWLAN_ClearAllNamedResults(intptr_t instrumentHandle, const char *selectorString)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    while (sig->meas && sig->meas->results) result_remove(sig, sig->meas->results);
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* --- AutoLevel, AutoDetectSignal, GetChannelList ----------------------------------------- */
+
+/* ReferenceLevel (key "") = peak power (dBm) of the first waveform of the level record
+   (see level_record) + ReferenceLevelHeadroom. */
+EXPORT int32_t RFmxWLAN_AutoLevel(intptr_t instrumentHandle, const char *selectorString, double measurementInterval)
+{
+    session_t *s; signal_t *sig; const char *rest; record_t tmp; const record_t *rec; int32_t rc;
+    double headroom, peak;
+    (void)measurementInterval;
+    memset(&tmp, 0, sizeof tmp);
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc) rc = attr_get_f64(sig, "", PROP_REFERENCE_LEVEL_HEADROOM, &headroom);
+    if (!rc) rc = level_record(sig, &tmp, &rec);
+    if (!rc) {
+        peak = dbm(waveform_peak(&rec->waves[0], NULL));
+        attr_set_f64(sig, "", PROP_REFERENCE_LEVEL, peak + headroom);
+    }
+    record_free(&tmp);
+    LEAVE(rc);
+}
+
+/* Detected* attributes (key "") from the first waveform of the level record (see level_record). */
+EXPORT int32_t RFmxWLAN_AutoDetectSignal(intptr_t instrumentHandle, const char *selectorString, double timeout)
+{
+    session_t *s; signal_t *sig; const char *rest; record_t tmp; const record_t *rec; int32_t rc;
+    (void)timeout;
+    memset(&tmp, 0, sizeof tmp);
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc) rc = level_record(sig, &tmp, &rec);
+    if (!rc) rc = auto_detect(sig, &rec->waves[0]);
+    record_free(&tmp);
+    LEAVE(rc);
+}
+
+/* Detected* attributes (key "") from the caller's IQ (not stored). */
+EXPORT int32_t RFmxWLAN_AutoDetectSignalAnalysisOnly(intptr_t instrumentHandle, const char *selectorString,
+                                                     double x0, double dx,
+                                                     const complex_single_t *complexWaveformData, int32_t arraySize)
+{
+    session_t *s; signal_t *sig; const char *rest; waveform_t w; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc) rc = check_iq_arg(s, "RFmxWLAN_AutoDetectSignalAnalysisOnly", complexWaveformData, arraySize, dx);
+    if (rc) LEAVE(rc);
+    memset(&w, 0, sizeof w);
+    w.x0 = x0;
+    w.dx = dx;
+    w.n = arraySize;
+    w.iq = (complex_single_t *)complexWaveformData;   /* read only */
+    LEAVE(auto_detect(sig, &w));
+}
+
+/*
+ * Channels of a band, each 20 MHz wide: band 0 (2.4 GHz) channels 1-13 at 2412 + 5 (n - 1)
+ * MHz and 14 at 2484 MHz; band 1 (5 GHz) channels 36-64, 100-144 and 149-165 in steps of 4
+ * at 5000 + 5 n MHz. Another band: WLAN_ERR_INVALID_ARGUMENT. Two-call array protocol.
+ */
+EXPORT int32_t RFmxWLAN_GetChannelList(intptr_t instrumentHandle, const char *selectorString, int32_t wlanBand,
+                                       double *centerFrequencies, double *channelBandwidths,
+                                       int32_t arraySize, int32_t *actualArraySize)
+{
+    static const struct { int32_t first, last; } band5[] = { { 36, 64 }, { 100, 144 }, { 149, 165 } };
+    session_t *s; signal_t *sig; const char *rest; int32_t rc, n = 0, count, i;
+    double f[64];
+    const void *bufs[2];
+    size_t k;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    if (wlanBand == 0) {
+        for (i = 1; i <= 13; i++) f[n++] = (2412.0 + 5.0 * (i - 1)) * 1e6;
+        f[n++] = 2484e6;
+    } else if (wlanBand == 1) {
+        for (k = 0; k < sizeof band5 / sizeof band5[0]; k++)
+            for (i = band5[k].first; i <= band5[k].last; i += 4) f[n++] = (5000.0 + 5.0 * i) * 1e6;
+    } else {
+        LEAVE(fail(s, WLAN_ERR_INVALID_ARGUMENT, "WLAN band %d: the stand-in knows bands 0 (2.4 GHz) and 1 (5 GHz).",
+                   (int)wlanBand));
+    }
+    bufs[0] = centerFrequencies;
+    bufs[1] = channelBandwidths;
+    rc = array_out(s, "RFmxWLAN_GetChannelList", n, arraySize, actualArraySize, bufs, 2, &count);
+    for (i = 0; !rc && i < count; i++) {
+        centerFrequencies[i] = f[i];
+        channelBandwidths[i] = 20e6;
+    }
+    LEAVE(rc);
+}
+
+/* --- TXP fetches ------------------------------------------------------------------------- */
+
+EXPORT int32_t RFmxWLAN_TXPFetchMeasurement(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                            double *averagePowerMean, double *peakPowerMaximum)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_TXP, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, averagePowerMean && peakPowerMaximum, "RFmxWLAN_TXPFetchMeasurement");
+    *averagePowerMean = r->txp_avg_mean;
+    *peakPowerMaximum = r->txp_peak_max;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* One entry per waveform of the record: its average and peak power. */
+EXPORT int32_t RFmxWLAN_TXPFetchMeasurementArray(intptr_t instrumentHandle, const char *selectorString,
+                                                 double timeout, double *averagePowerMean, double *peakPowerMaximum,
+                                                 int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count, i;
+    const void *bufs[2];
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_TXP, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    bufs[0] = averagePowerMean;
+    bufs[1] = peakPowerMaximum;
+    rc = array_out(s, "RFmxWLAN_TXPFetchMeasurementArray", r->txp_n, arraySize, actualArraySize, bufs, 2, &count);
+    for (i = 0; !rc && i < count; i++) {
+        averagePowerMean[i] = r->txp_avg[i];
+        peakPowerMaximum[i] = r->txp_peak[i];
+    }
+    LEAVE(rc);
+}
+
+EXPORT int32_t RFmxWLAN_TXPFetchPowerTrace(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                           double *x0, double *dx, float *power,
+                                           int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count;
+    const void *bufs[1];
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_TXP, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, x0 && dx, "RFmxWLAN_TXPFetchPowerTrace");
+    bufs[0] = power;
+    rc = array_out(s, "RFmxWLAN_TXPFetchPowerTrace", r->power_n, arraySize, actualArraySize, bufs, 1, &count);
+    if (rc) LEAVE(rc);
+    *x0 = r->power_x0;
+    *dx = r->power_dx;
+    if (count) memcpy(power, r->power_dbm, (size_t)count * sizeof *power);
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* --- Power Ramp fetches ------------------------------------------------------------------ */
+
+EXPORT int32_t RFmxWLAN_PowerRampFetchMeasurement(intptr_t instrumentHandle, const char *selectorString,
+                                                  double timeout, double *riseTimeMean, double *fallTimeMean)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_POWER_RAMP, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, riseTimeMean && fallTimeMean, "RFmxWLAN_PowerRampFetchMeasurement");
+    *riseTimeMean = r->ramp_rise;
+    *fallTimeMean = r->ramp_fall;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* Rise and fall traces are the same (the whole first waveform). */
+static int32_t power_ramp_trace(intptr_t h, const char *fn, const char *sel, double *x0, double *dx,
+                                float *raw, float *processed, float *threshold, float *reference,
+                                int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count, i;
+    const void *bufs[4];
+    rc = fetch_begin(h, sel, MEASUREMENT_POWER_RAMP, &s, &r, &rest);
+    if (rc) return rc;
+    if (!x0 || !dx)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL out-parameter.", fn);
+    bufs[0] = raw; bufs[1] = processed; bufs[2] = threshold; bufs[3] = reference;
+    rc = array_out(s, fn, r->power_n, arraySize, actualArraySize, bufs, 4, &count);
+    if (rc) return rc;
+    *x0 = r->power_x0;
+    *dx = r->power_dx;
+    for (i = 0; i < count; i++) {
+        raw[i] = processed[i] = r->power_dbm[i];
+        threshold[i] = r->ramp_threshold;
+        reference[i] = r->ramp_reference;
+    }
+    return WLAN_SUCCESS;
+}
+
+EXPORT int32_t RFmxWLAN_PowerRampFetchRiseTrace(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                double *x0, double *dx, float *rawWaveform, float *processedWaveform,
+                                                float *threshold, float *powerReference,
+                                                int32_t arraySize, int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(power_ramp_trace(instrumentHandle, "RFmxWLAN_PowerRampFetchRiseTrace", selectorString, x0, dx,
+                           rawWaveform, processedWaveform, threshold, powerReference, arraySize, actualArraySize));
+}
+
+EXPORT int32_t RFmxWLAN_PowerRampFetchFallTrace(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                double *x0, double *dx, float *rawWaveform, float *processedWaveform,
+                                                float *threshold, float *powerReference,
+                                                int32_t arraySize, int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(power_ramp_trace(instrumentHandle, "RFmxWLAN_PowerRampFetchFallTrace", selectorString, x0, dx,
+                           rawWaveform, processedWaveform, threshold, powerReference, arraySize, actualArraySize));
+}
+
+/* --- SEM fetches ------------------------------------------------------------------------- */
+
+/* Carrier absolute integrated power and relative power (0 dB). */
+EXPORT int32_t RFmxWLAN_SEMFetchCarrierMeasurement(intptr_t instrumentHandle, const char *selectorString,
+                                                   double timeout, double *absolutePower, double *relativePower)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, absolutePower && relativePower, "RFmxWLAN_SEMFetchCarrierMeasurement");
+    *absolutePower = r->sem_carrier_abs;
+    *relativePower = 0.0;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* One carrier: one entry. */
+EXPORT int32_t RFmxWLAN_SEMFetchCarrierMeasurementArray(intptr_t instrumentHandle, const char *selectorString,
+                                                        double timeout, double *absolutePower, double *relativePower,
+                                                        int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count;
+    const void *bufs[2];
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    bufs[0] = absolutePower;
+    bufs[1] = relativePower;
+    rc = array_out(s, "RFmxWLAN_SEMFetchCarrierMeasurementArray", 1, arraySize, actualArraySize, bufs, 2, &count);
+    if (!rc && count) {
+        absolutePower[0] = r->sem_carrier_abs;
+        relativePower[0] = 0.0;
+    }
+    LEAVE(rc);
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchMeasurementStatus(intptr_t instrumentHandle, const char *selectorString,
+                                                  double timeout, int32_t *measurementStatus)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, measurementStatus, "RFmxWLAN_SEMFetchMeasurementStatus");
+    *measurementStatus = r->sem_status;
+    LEAVE(WLAN_SUCCESS);
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchTotalAggregatedPower(intptr_t instrumentHandle, const char *selectorString,
+                                                     double timeout, double *totalAggregatedPower)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc;
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, totalAggregatedPower, "RFmxWLAN_SEMFetchTotalAggregatedPower");
+    *totalAggregatedPower = r->sem_total;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* Margin results of one side of the offset the selector names. */
+static int32_t sem_margin(intptr_t h, const char *fn, const char *sel, int upper, int32_t *status, double *margin,
+                          double *frequency, double *absolute, double *relative)
+{
+    session_t *s; result_t *r; const char *rest; const sem_offset_t *o; const sem_side_t *side; int32_t rc;
+    rc = fetch_begin(h, sel, MEASUREMENT_SEM, &s, &r, &rest);
+    if (!rc) rc = sem_offset_arg(s, r, rest, &o);
+    if (rc) return rc;
+    if (!status || !margin || !frequency || !absolute || !relative)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL out-parameter.", fn);
+    side = upper ? &o->upper : &o->lower;
+    *status = side->status;
+    *margin = side->margin;
+    *frequency = side->margin_freq;
+    *absolute = side->margin_abs;
+    *relative = side->margin_rel;
+    return WLAN_SUCCESS;
+}
+
+/* Power results of one side of the offset the selector names. */
+static int32_t sem_power(intptr_t h, const char *fn, const char *sel, int upper, double *total_abs,
+                         double *total_rel, double *peak_abs, double *peak_freq, double *peak_rel)
+{
+    session_t *s; result_t *r; const char *rest; const sem_offset_t *o; const sem_side_t *side; int32_t rc;
+    rc = fetch_begin(h, sel, MEASUREMENT_SEM, &s, &r, &rest);
+    if (!rc) rc = sem_offset_arg(s, r, rest, &o);
+    if (rc) return rc;
+    if (!total_abs || !total_rel || !peak_abs || !peak_freq || !peak_rel)
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL out-parameter.", fn);
+    side = upper ? &o->upper : &o->lower;
+    *total_abs = side->total_abs;
+    *total_rel = side->total_rel;
+    *peak_abs = side->peak_abs;
+    *peak_freq = side->peak_freq;
+    *peak_rel = side->peak_rel;
+    return WLAN_SUCCESS;
+}
+
+/* Margin results of one side of every offset (one entry per offset). */
+static int32_t sem_margin_array(intptr_t h, const char *fn, const char *sel, int upper, int32_t *status,
+                                double *margin, double *frequency, double *absolute, double *relative,
+                                int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count, i;
+    const void *bufs[5];
+    rc = fetch_begin(h, sel, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) return rc;
+    bufs[0] = status; bufs[1] = margin; bufs[2] = frequency; bufs[3] = absolute; bufs[4] = relative;
+    rc = array_out(s, fn, r->sem_n_offsets, arraySize, actualArraySize, bufs, 5, &count);
+    for (i = 0; !rc && i < count; i++) {
+        const sem_side_t *side = upper ? &r->sem_offsets[i].upper : &r->sem_offsets[i].lower;
+        status[i] = side->status;
+        margin[i] = side->margin;
+        frequency[i] = side->margin_freq;
+        absolute[i] = side->margin_abs;
+        relative[i] = side->margin_rel;
+    }
+    return rc;
+}
+
+/* Power results of one side of every offset (one entry per offset). */
+static int32_t sem_power_array(intptr_t h, const char *fn, const char *sel, int upper, double *total_abs,
+                               double *total_rel, double *peak_abs, double *peak_freq, double *peak_rel,
+                               int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count, i;
+    const void *bufs[5];
+    rc = fetch_begin(h, sel, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) return rc;
+    bufs[0] = total_abs; bufs[1] = total_rel; bufs[2] = peak_abs; bufs[3] = peak_freq; bufs[4] = peak_rel;
+    rc = array_out(s, fn, r->sem_n_offsets, arraySize, actualArraySize, bufs, 5, &count);
+    for (i = 0; !rc && i < count; i++) {
+        const sem_side_t *side = upper ? &r->sem_offsets[i].upper : &r->sem_offsets[i].lower;
+        total_abs[i] = side->total_abs;
+        total_rel[i] = side->total_rel;
+        peak_abs[i] = side->peak_abs;
+        peak_freq[i] = side->peak_freq;
+        peak_rel[i] = side->peak_rel;
+    }
+    return rc;
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchLowerOffsetMargin(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                  int32_t *measurementStatus, double *margin, double *marginFrequency,
+                                                  double *marginAbsolutePower, double *marginRelativePower)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_margin(instrumentHandle, "RFmxWLAN_SEMFetchLowerOffsetMargin", selectorString, 0, measurementStatus,
+                     margin, marginFrequency, marginAbsolutePower, marginRelativePower));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchUpperOffsetMargin(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                  int32_t *measurementStatus, double *margin, double *marginFrequency,
+                                                  double *marginAbsolutePower, double *marginRelativePower)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_margin(instrumentHandle, "RFmxWLAN_SEMFetchUpperOffsetMargin", selectorString, 1, measurementStatus,
+                     margin, marginFrequency, marginAbsolutePower, marginRelativePower));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchLowerOffsetPower(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                 double *totalAbsolutePower, double *totalRelativePower,
+                                                 double *peakAbsolutePower, double *peakFrequency,
+                                                 double *peakRelativePower)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_power(instrumentHandle, "RFmxWLAN_SEMFetchLowerOffsetPower", selectorString, 0, totalAbsolutePower,
+                    totalRelativePower, peakAbsolutePower, peakFrequency, peakRelativePower));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchUpperOffsetPower(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                                 double *totalAbsolutePower, double *totalRelativePower,
+                                                 double *peakAbsolutePower, double *peakFrequency,
+                                                 double *peakRelativePower)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_power(instrumentHandle, "RFmxWLAN_SEMFetchUpperOffsetPower", selectorString, 1, totalAbsolutePower,
+                    totalRelativePower, peakAbsolutePower, peakFrequency, peakRelativePower));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchLowerOffsetMarginArray(intptr_t instrumentHandle, const char *selectorString,
+                                                       double timeout, int32_t *measurementStatus, double *margin,
+                                                       double *marginFrequency, double *marginAbsolutePower,
+                                                       double *marginRelativePower, int32_t arraySize,
+                                                       int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_margin_array(instrumentHandle, "RFmxWLAN_SEMFetchLowerOffsetMarginArray", selectorString, 0,
+                           measurementStatus, margin, marginFrequency, marginAbsolutePower, marginRelativePower,
+                           arraySize, actualArraySize));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchUpperOffsetMarginArray(intptr_t instrumentHandle, const char *selectorString,
+                                                       double timeout, int32_t *measurementStatus, double *margin,
+                                                       double *marginFrequency, double *marginAbsolutePower,
+                                                       double *marginRelativePower, int32_t arraySize,
+                                                       int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_margin_array(instrumentHandle, "RFmxWLAN_SEMFetchUpperOffsetMarginArray", selectorString, 1,
+                           measurementStatus, margin, marginFrequency, marginAbsolutePower, marginRelativePower,
+                           arraySize, actualArraySize));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchLowerOffsetPowerArray(intptr_t instrumentHandle, const char *selectorString,
+                                                      double timeout, double *totalAbsolutePower,
+                                                      double *totalRelativePower, double *peakAbsolutePower,
+                                                      double *peakFrequency, double *peakRelativePower,
+                                                      int32_t arraySize, int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_power_array(instrumentHandle, "RFmxWLAN_SEMFetchLowerOffsetPowerArray", selectorString, 0,
+                          totalAbsolutePower, totalRelativePower, peakAbsolutePower, peakFrequency,
+                          peakRelativePower, arraySize, actualArraySize));
+}
+
+EXPORT int32_t RFmxWLAN_SEMFetchUpperOffsetPowerArray(intptr_t instrumentHandle, const char *selectorString,
+                                                      double timeout, double *totalAbsolutePower,
+                                                      double *totalRelativePower, double *peakAbsolutePower,
+                                                      double *peakFrequency, double *peakRelativePower,
+                                                      int32_t arraySize, int32_t *actualArraySize)
+{
+    (void)timeout;
+    ENTER();
+    LEAVE(sem_power_array(instrumentHandle, "RFmxWLAN_SEMFetchUpperOffsetPowerArray", selectorString, 1,
+                          totalAbsolutePower, totalRelativePower, peakAbsolutePower, peakFrequency,
+                          peakRelativePower, arraySize, actualArraySize));
+}
+
+/* The SEM spectrum (dBm; x0 = absolute frequency of bin 0, dx = bin spacing) and composite mask. */
+EXPORT int32_t RFmxWLAN_SEMFetchSpectrum(intptr_t instrumentHandle, const char *selectorString, double timeout,
+                                         double *x0, double *dx, float *spectrum, float *compositeMask,
+                                         int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; result_t *r; const char *rest; int32_t rc, count;
+    const void *bufs[2];
+    (void)timeout;
+    ENTER();
+    rc = fetch_begin(instrumentHandle, selectorString, MEASUREMENT_SEM, &s, &r, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, x0 && dx, "RFmxWLAN_SEMFetchSpectrum");
+    bufs[0] = spectrum;
+    bufs[1] = compositeMask;
+    rc = array_out(s, "RFmxWLAN_SEMFetchSpectrum", r->sem_n, arraySize, actualArraySize, bufs, 2, &count);
+    if (rc) LEAVE(rc);
+    *x0 = r->sem_f0;
+    *dx = r->sem_df;
+    if (count) {
+        memcpy(spectrum, r->sem_spectrum, (size_t)count * sizeof *spectrum);
+        memcpy(compositeMask, r->sem_mask, (size_t)count * sizeof *compositeMask);
+    }
+    LEAVE(WLAN_SUCCESS);
+}
