@@ -128,11 +128,6 @@ namespace NationalInstruments
     /// <summary>A waveform of complex samples.</summary>
     public sealed class ComplexWaveform<T> : Waveform<T>
     {
-        public ComplexWaveform(int sampleCount)
-            : base(new T[sampleCount])
-        {
-        }
-
         private ComplexWaveform(T[] data)
             : base(data)
         {

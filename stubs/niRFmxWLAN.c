@@ -34,6 +34,7 @@
  *  13. Configuration entry points (RFmxWLAN_*Cfg*, DisableTrigger, SelectMeasurements)
  *  14. Measurement entry points (run control, analysis, named results, TXP / Power Ramp /
  *      SEM fetches)
+ *  15. DSSS and OFDM ModAcc (fetches, reference waveforms, noise calibration, OFDM AutoLevel)
  */
 
 #include <math.h>
@@ -1703,8 +1704,9 @@ EXPORT int32_t RFmxWLAN_OFDMModAccCfgSymbolClockErrorCorrectionEnabled(intptr_t 
  * Run control: per signal, a flag set when a record is stored and cleared by Abort;
  * Wait fails with WLAN_ERR_NOT_INITIATED while it is clear, Check returns it.
  *
- * Later (DSSS / OFDM ModAcc): find the record with result_find(sig, name, len) -> rec, and add
- * their result attribute ids to result_attr_ids[] so that result_attr_check covers them.
+ * DSSS / OFDM ModAcc (section 15): result_store takes a snapshot of their configuration
+ * (modacc_prepare) and the fetches compute from it and the record. No public getter reads a
+ * ModAcc result attribute by id, so they write none (and are not in result_attr_ids[]).
  * ====================================================================================== */
 
 /* Attribute ids (RFmxWlanMXPropertyId) read or written here, besides those of section 13. */
@@ -1794,6 +1796,9 @@ typedef struct {
     sem_side_t lower, upper;
 } sem_offset_t;
 
+/* DSSS / OFDM ModAcc snapshot of a result (section 15). */
+typedef struct modacc modacc_t;
+
 /* A result: the record stored under a name and what was computed from it. */
 typedef struct result {
     char *name;              /* "" = default result */
@@ -1818,6 +1823,8 @@ typedef struct result {
     int32_t sem_status;
     sem_offset_t *sem_offsets;
     int32_t sem_n_offsets;
+    /* DSSS ModAcc [0] and OFDM ModAcc [1] (section 15); NULL when not measured */
+    modacc_t *modacc[2];
     struct result *next;
 } result_t;
 
@@ -1825,7 +1832,13 @@ typedef struct result {
 struct meas_state {
     result_t *results;       /* in the order first stored */
     int done;                /* a record was stored since the last AbortMeasurements */
+    record_t ofdm_ref;       /* OFDM ModAcc reference waveforms (section 15); n_waves 0 = none */
+    int noise_calibrated;    /* OFDM ModAcc noise calibration data valid (section 15) */
 };
+
+/* Section 15. */
+static void modacc_free(modacc_t *m);
+static int32_t modacc_prepare(signal_t *sig, const record_t *rec, modacc_t *out[2]);
 
 /* Result attribute ids and the measurement each belongs to (result_attr_check). */
 static const struct {
@@ -1954,7 +1967,7 @@ static void waveform_set_iq(waveform_t *w, double x0, double dx, const complex_s
     w->dx = dx;
     w->n = n;
     w->iq = xmalloc((size_t)n * sizeof *w->iq);
-    memcpy(w->iq, data, (size_t)n * sizeof *w->iq);
+    if (n > 0) memcpy(w->iq, data, (size_t)n * sizeof *w->iq);
 }
 
 static void waveform_set_spectrum(waveform_t *w, double x0, double dx, const float *data, int32_t n)
@@ -1975,6 +1988,9 @@ static void result_free_computed(result_t *r)
     free(r->sem_spectrum);
     free(r->sem_mask);
     free(r->sem_offsets);
+    modacc_free(r->modacc[0]);
+    modacc_free(r->modacc[1]);
+    r->modacc[0] = r->modacc[1] = NULL;
     r->power_dbm = NULL;
     r->txp_avg = r->txp_peak = NULL;
     r->sem_spectrum = r->sem_mask = NULL;
@@ -1999,6 +2015,7 @@ static void meas_free(struct meas_state *m)
         next = r->next;
         result_free(r);
     }
+    record_free(&m->ofdm_ref);
     free(m);
 }
 
@@ -2425,7 +2442,12 @@ static int32_t result_store(signal_t *sig, const char *name, size_t len, record_
     meas_config_t cfg;
     struct meas_state *m;
     result_t *r, **pp;
+    modacc_t *modacc[2];
     int32_t rc = meas_config_read(sig, &cfg);
+    if (!rc) {
+        rc = modacc_prepare(sig, rec, modacc);
+        if (rc) free(cfg.offsets);
+    }
     if (rc) {
         record_free(rec);
         return rc;
@@ -2452,6 +2474,10 @@ static int32_t result_store(signal_t *sig, const char *name, size_t len, record_
     }
     if (cfg.enabled & MEASUREMENT_SEM) compute_sem(r, &cfg);
     free(cfg.offsets);
+    r->modacc[0] = modacc[0];
+    r->modacc[1] = modacc[1];
+    if (modacc[0]) r->computed |= MEASUREMENT_DSSS_MODACC;
+    if (modacc[1]) r->computed |= MEASUREMENT_OFDM_MODACC;
     result_attrs_write(sig, r);
     m->done = 1;
     return WLAN_SUCCESS;
@@ -3341,4 +3367,634 @@ EXPORT int32_t RFmxWLAN_SEMFetchSpectrum(intptr_t instrumentHandle, const char *
         memcpy(compositeMask, r->sem_mask, (size_t)count * sizeof *compositeMask);
     }
     LEAVE(WLAN_SUCCESS);
+}
+
+/* ======================================================================================
+ * 15. DSSS and OFDM ModAcc: fetches, reference waveforms, noise calibration, OFDM AutoLevel
+ *
+ * A plain stand-in, not a demodulator. When a record is stored (result_store), each ModAcc
+ * measurement whose MeasurementEnabled (key "") is set gets, for an IQ record, a snapshot
+ * (modacc_t) of what its outputs depend on: the EVM unit, the custom gates, for OFDM the
+ * information attributes and the reference waveform, and the RMS amplitude a of the record.
+ * Fetches compute from the record's first waveform and that snapshot, so later configuration
+ * changes do not alter fetched values; without a snapshot a fetch fails with
+ * WLAN_ERR_NO_RESULT (fetch_begin). Each output is one of these, chosen by its name:
+ *   EVM (every RMS / peak kind): r = the reference waveform's sample (over the common
+ *     length, OFDM, when one is set) or the sample's nearest QPSK point (+-a/sqrt2,
+ *     +-a/sqrt2) by the signs of I and Q; RMS ratio = sqrt(mean |x - r|^2 / mean |r|^2),
+ *     peak ratio = max |x - r| / sqrt(mean |r|^2); 100 x ratio, or 20 log10(ratio) when
+ *     the EVM unit is dB (1).
+ *   Powers of any part: 10 log10 of the mean or peak |x|^2. Custom gates (count, start and
+ *     stop per "gate<i>"): the samples with start <= x0 + n dx < stop; none: NaN.
+ *   Frequency error: arg(sum x[n+1] conj(x[n])) / (2 pi dx). IQ origin offset:
+ *     10 log10(|mean x|^2 / mean |x|^2) dBc (absolute: 10 log10 |mean x|^2 dBm). Gain
+ *     imbalance: 20 log10(rms I / rms Q). Quadrature error: asin(2 mean(IQ) / (mean I^2 +
+ *     mean Q^2)) in degrees.
+ *   Information fields: the OFDM attribute of that name (ma_info[]); PE duration and the
+ *     DSSS PPDU fields have none: 0. Numbers of symbols / chips used: the sample count.
+ *     CRC and parity statuses: Pass.
+ *   Traces: constellations = x / a; reference constellation = the nearest unit QPSK points;
+ *     decoded bits (every *Bits output): per sample, I then Q, 1 where negative; per-symbol,
+ *     per-subcarrier and per-chip traces: the quantity over consecutive blocks of MA_BLOCK
+ *     samples (x0 = 0, dx = 1); EVM subcarrier indices: the block numbers.
+ *   Anything else (clock errors, timing skew, cross power, group delay, phase noise,
+ *     spectral flatness, channel response, unused tone error, pilot error, alignment per
+ *     record): 0, one point per block for traces.
+ * Reference waveforms and the noise calibration flag are per signal (struct meas_state).
+ * ====================================================================================== */
+
+#define PROP_OFDM_PPDU_TYPE                                      10485783  /* OfdmPpduType: I32 */
+#define PROP_OFDM_NUMBER_OF_USERS                                10485784  /* OfdmNumberOfUsers: I32 */
+#define PROP_OFDM_MCS_INDEX                                      10485785  /* OfdmMcsIndex: I32 */
+#define PROP_OFDM_RU_SIZE                                        10485786  /* OfdmRUSize: I32 */
+#define PROP_OFDM_RU_OFFSET_MRU_INDEX                            10485787  /* OfdmRUOffsetMruIndex: I32 */
+#define PROP_OFDM_GUARD_INTERVAL_TYPE                            10485788  /* OfdmGuardIntervalType: I32 */
+#define PROP_OFDM_LTF_SIZE                                       10485789  /* OfdmLtfSize (= OfdmHELtfSize): I32 */
+#define PROP_OFDM_NUMBER_OF_SPACE_TIME_STREAMS                   10485790  /* OfdmNumberOfSpaceTimeStreams: I32 */
+#define PROP_OFDM_NUMBER_OF_HE_SIG_B_SYMBOLS                     10485792  /* OfdmNumberOfHESigBSymbols: I32 */
+#define PROP_OFDM_MODACC_POWER_NUMBER_OF_CUSTOM_GATES            10502168  /* OfdmModAccPowerNumberOfCustomGates: I32 */
+#define PROP_OFDM_MODACC_POWER_CUSTOM_GATE_START_TIME            10502169  /* OfdmModAccPowerCustomGateStartTime: F64 */
+#define PROP_OFDM_MODACC_POWER_CUSTOM_GATE_STOP_TIME             10502170  /* OfdmModAccPowerCustomGateStopTime: F64 */
+
+#define MA_DSSS            MEASUREMENT_DSSS_MODACC
+#define MA_OFDM            MEASUREMENT_OFDM_MODACC
+#define MA_BLOCK           64      /* samples per symbol / subcarrier / chip of the traces */
+#define MA_EVM_UNIT_DB     1       /* RFmxWlanMX{Dsss,Ofdm}ModAccEvmUnit.dB */
+#define MA_STATUS_PASS     1       /* the CRC / parity status enums: Fail 0, Pass 1 */
+#define MA_SQRT1_2         0.70710678118654752440
+
+/* Information attributes (OFDM), by their digit in a scalar spec (see ma_scalars). */
+static const int32_t ma_info[] = {
+    PROP_OFDM_MCS_INDEX,                    /* 0 */
+    PROP_OFDM_PPDU_TYPE,                    /* 1 */
+    PROP_OFDM_GUARD_INTERVAL_TYPE,          /* 2 */
+    PROP_OFDM_LTF_SIZE,                     /* 3 */
+    PROP_OFDM_NUMBER_OF_USERS,              /* 4 */
+    PROP_OFDM_NUMBER_OF_SPACE_TIME_STREAMS, /* 5 */
+    PROP_OFDM_NUMBER_OF_HE_SIG_B_SYMBOLS,   /* 6 */
+    PROP_OFDM_RU_OFFSET_MRU_INDEX,          /* 7 */
+    PROP_OFDM_RU_SIZE,                      /* 8 */
+};
+#define MA_N_INFO ((int)(sizeof ma_info / sizeof ma_info[0]))
+
+/* The snapshot of one ModAcc measurement of a result, taken when its record was stored. */
+struct modacc {
+    int evm_db;                    /* EVM unit dB */
+    double rms;                    /* a: RMS amplitude of the record's first waveform */
+    int has_ref;                   /* a reference waveform was set (OFDM) */
+    complex_single_t *ref;         /* owned; its first waveform's samples */
+    int32_t n_ref;
+    double *gate_start, *gate_stop;    /* owned */
+    int32_t n_gates;
+    int32_t info[MA_N_INFO];       /* ma_info[] values (OFDM) */
+};
+
+static void modacc_free(modacc_t *m)
+{
+    if (!m) return;
+    free(m->ref);
+    free(m->gate_start);
+    free(m->gate_stop);
+    free(m);
+}
+
+/* The snapshot of one measurement (index 0 DSSS, 1 OFDM) when it is enabled, else *out = NULL. */
+static int32_t modacc_snapshot(signal_t *sig, const waveform_t *w, int ofdm, modacc_t **out)
+{
+    static const struct { int32_t enabled, evm_unit, n_gates, start, stop; } ids[2] = {
+        { PROP_DSSS_MODACC_MEASUREMENT_ENABLED, PROP_DSSS_MODACC_EVM_UNIT, PROP_DSSS_MODACC_POWER_NUMBER_OF_CUSTOM_GATES,
+          PROP_DSSS_MODACC_POWER_CUSTOM_GATE_START_TIME, PROP_DSSS_MODACC_POWER_CUSTOM_GATE_STOP_TIME },
+        { PROP_OFDM_MODACC_MEASUREMENT_ENABLED, PROP_OFDM_MODACC_EVM_UNIT, PROP_OFDM_MODACC_POWER_NUMBER_OF_CUSTOM_GATES,
+          PROP_OFDM_MODACC_POWER_CUSTOM_GATE_START_TIME, PROP_OFDM_MODACC_POWER_CUSTOM_GATE_STOP_TIME },
+    };
+    modacc_t *m;
+    int32_t on, unit = 0, n_gates = 0, i, rc = attr_get_i32(sig, "", ids[ofdm].enabled, &on);
+    double sum = 0.0;
+    *out = NULL;
+    if (rc || !on) return rc;
+    m = xmalloc(sizeof *m);
+    memset(m, 0, sizeof *m);
+    rc = attr_get_i32(sig, "", ids[ofdm].evm_unit, &unit);
+    if (!rc) rc = attr_get_i32(sig, "", ids[ofdm].n_gates, &n_gates);
+    m->evm_db = unit == MA_EVM_UNIT_DB;
+    m->n_gates = n_gates > 0 ? n_gates : 0;
+    m->gate_start = xmalloc((size_t)m->n_gates * sizeof *m->gate_start);
+    m->gate_stop = xmalloc((size_t)m->n_gates * sizeof *m->gate_stop);
+    for (i = 0; !rc && i < m->n_gates; i++) {
+        char *key = subkey("", "gate", i);
+        rc = attr_get_f64(sig, key, ids[ofdm].start, &m->gate_start[i]);
+        if (!rc) rc = attr_get_f64(sig, key, ids[ofdm].stop, &m->gate_stop[i]);
+        free(key);
+    }
+    for (i = 0; ofdm && !rc && i < MA_N_INFO; i++)
+        rc = attr_get_i32(sig, "", ma_info[i], &m->info[i]);
+    if (rc) {
+        modacc_free(m);
+        return rc;
+    }
+    if (ofdm && sig->meas && sig->meas->ofdm_ref.n_waves > 0) {
+        const waveform_t *ref = &sig->meas->ofdm_ref.waves[0];
+        m->has_ref = 1;
+        m->n_ref = ref->n;
+        m->ref = xmalloc((size_t)ref->n * sizeof *m->ref);
+        if (ref->n > 0) memcpy(m->ref, ref->iq, (size_t)ref->n * sizeof *m->ref);
+    }
+    for (i = 0; i < w->n; i++) sum += sample_power(w->iq[i]);
+    m->rms = sqrt(sum / w->n);
+    *out = m;
+    return WLAN_SUCCESS;
+}
+
+/* Called by result_store before it stores rec: the DSSS [0] and OFDM [1] snapshots (NULL
+   when not enabled or rec is not IQ). On an error there are none. */
+static int32_t modacc_prepare(signal_t *sig, const record_t *rec, modacc_t *out[2])
+{
+    int32_t rc = WLAN_SUCCESS;
+    int k;
+    out[0] = out[1] = NULL;
+    for (k = 0; !rc && rec->kind == RECORD_IQ && k < 2; k++)
+        rc = modacc_snapshot(sig, &rec->waves[0], k, &out[k]);
+    if (rc) {
+        modacc_free(out[0]);
+        out[0] = NULL;
+    }
+    return rc;
+}
+
+/* What the outputs are computed from: samples [from, to) of the waveform. */
+typedef struct {
+    double p_mean, p_peak;         /* mW; NaN without samples */
+    double evm_rms, evm_peak;      /* in the EVM unit; NaN without samples compared */
+    double freq;                   /* Hz */
+    double origin_rel, origin_abs; /* dBc, dBm */
+    double gain, quad;             /* dB, degrees */
+} ma_stats_t;
+
+static double ma_evm(const modacc_t *m, double ratio)
+{
+    return m->evm_db ? 20.0 * log10(ratio) : 100.0 * ratio;
+}
+
+static void ma_stats(const modacc_t *m, const waveform_t *w, int32_t from, int32_t to, ma_stats_t *st)
+{
+    const double pi = 3.14159265358979323846;
+    int32_t i, cmp = 0, common = m->has_ref && m->n_ref < w->n ? m->n_ref : w->n;
+    double n = to - from, si = 0, sq = 0, sii = 0, sqq = 0, siq = 0, peak = NAN;
+    double e2 = 0, r2 = 0, e_peak = 0, acc_re = 0, acc_im = 0, m2;
+    for (i = from; i < to; i++) {
+        double I = w->iq[i].re, Q = w->iq[i].im, p = I * I + Q * Q;
+        si += I;
+        sq += Q;
+        sii += I * I;
+        sqq += Q * Q;
+        siq += I * Q;
+        if (!(p <= peak)) peak = p;
+        if (i + 1 < to) {   /* x[i+1] conj(x[i]) */
+            double I1 = w->iq[i + 1].re, Q1 = w->iq[i + 1].im;
+            acc_re += I1 * I + Q1 * Q;
+            acc_im += Q1 * I - I1 * Q;
+        }
+        if (i < common) {
+            double rr = m->has_ref ? m->ref[i].re : (I < 0 ? -1 : 1) * m->rms * MA_SQRT1_2;
+            double ri = m->has_ref ? m->ref[i].im : (Q < 0 ? -1 : 1) * m->rms * MA_SQRT1_2;
+            double e = (I - rr) * (I - rr) + (Q - ri) * (Q - ri);
+            e2 += e;
+            r2 += rr * rr + ri * ri;
+            if (e > e_peak) e_peak = e;
+            cmp++;
+        }
+    }
+    st->p_mean = (sii + sqq) / n;
+    st->p_peak = peak;
+    st->evm_rms = cmp ? ma_evm(m, sqrt(e2 / r2)) : NAN;
+    st->evm_peak = cmp ? ma_evm(m, sqrt(e_peak / (r2 / cmp))) : NAN;
+    st->freq = atan2(acc_im, acc_re) / (2.0 * pi * w->dx);
+    m2 = (si * si + sq * sq) / (n * n);
+    st->origin_rel = 10.0 * log10(m2 / st->p_mean);
+    st->origin_abs = dbm(m2);
+    st->gain = 10.0 * log10(sii / sqq);
+    st->quad = asin(2.0 * siq / (sii + sqq)) * 180.0 / pi;
+}
+
+/* The snapshot and waveform of the ModAcc result a fetch names (fetch_begin). */
+static int32_t ma_begin(intptr_t h, const char *sel, int32_t meas, session_t **s,
+                        const modacc_t **m, const waveform_t **w)
+{
+    result_t *r;
+    const char *rest;
+    int32_t rc = fetch_begin(h, sel, meas, s, &r, &rest);
+    if (rc) return rc;
+    *m = r->modacc[meas == MA_OFDM];
+    *w = &r->rec.waves[0];
+    return WLAN_SUCCESS;
+}
+
+/*
+ * Scalar fetches: output i is spec[i] of the whole record. Doubles: E RMS EVM, P peak EVM,
+ * A mean power, K peak power (dBm), F frequency error, O / B relative / absolute IQ origin
+ * offset, G gain imbalance, Q quadrature error, Z 0. Int32s: n sample count, s Pass, z 0,
+ * a digit d: the information attribute ma_info[d].
+ */
+static int32_t ma_scalars(intptr_t h, const char *sel, int32_t meas, const char *fn, const char *spec,
+                          void *const *out, int n_out)
+{
+    session_t *s; const modacc_t *m; const waveform_t *w; ma_stats_t st; int i;
+    int32_t rc = ma_begin(h, sel, meas, &s, &m, &w);
+    if (rc) return rc;
+    for (i = 0; i < n_out; i++)
+        if (!out[i]) return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL out-parameter.", fn);
+    ma_stats(m, w, 0, w->n, &st);
+    for (i = 0; i < n_out; i++) {
+        double *d = out[i];
+        int32_t *n = out[i];
+        switch (spec[i]) {
+        case 'E': *d = st.evm_rms; break;
+        case 'P': *d = st.evm_peak; break;
+        case 'A': *d = dbm(st.p_mean); break;
+        case 'K': *d = dbm(st.p_peak); break;
+        case 'F': *d = st.freq; break;
+        case 'O': *d = st.origin_rel; break;
+        case 'B': *d = st.origin_abs; break;
+        case 'G': *d = st.gain; break;
+        case 'Q': *d = st.quad; break;
+        case 'Z': *d = 0.0; break;
+        case 'n': *n = w->n; break;
+        case 's': *n = MA_STATUS_PASS; break;
+        case 'z': *n = 0; break;
+        default:  *n = m->info[spec[i] - '0']; break;
+        }
+    }
+    return WLAN_SUCCESS;
+}
+
+/* Samples [*from, *to) of custom gate g: start <= x0 + i dx < stop. */
+static void ma_gate(const modacc_t *m, const waveform_t *w, int32_t g, int32_t *from, int32_t *to)
+{
+    int32_t i = 0;
+    while (i < w->n && w->x0 + i * w->dx < m->gate_start[g]) i++;
+    *from = i;
+    while (i < w->n && w->x0 + i * w->dx < m->gate_stop[g]) i++;
+    *to = i;
+}
+
+/*
+ * Array fetches (two-call protocol), every array spec[j] with one element per
+ *   block of MA_BLOCK samples: float e EVM, f frequency error, g gain imbalance, q quadrature
+ *     error, z 0; double Z 0; int32 i the block number;
+ *   sample: complex c constellation (x / a), r reference constellation (unit QPSK);
+ *   bit (two per sample): int32 b;   custom gate: double a mean, p peak power (dBm).
+ * Timed traces (timed, with x0 and dx out-parameters): x0 = 0, dx = 1.
+ */
+static int32_t ma_arrays(intptr_t h, const char *sel, int32_t meas, const char *fn, const char *spec,
+                         int timed, double *x0, double *dx, void *const *bufs, int n_bufs,
+                         int32_t arraySize, int32_t *actualArraySize)
+{
+    session_t *s; const modacc_t *m; const waveform_t *w; ma_stats_t st;
+    int32_t rc = ma_begin(h, sel, meas, &s, &m, &w), n, count, k, from, to;
+    int j;
+    if (rc) return rc;
+    if (timed && (!x0 || !dx)) return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: NULL out-parameter.", fn);
+    switch (spec[0]) {
+    case 'c': case 'r': n = w->n; break;
+    case 'b': n = 2 * w->n; break;
+    case 'a': n = m->n_gates; break;
+    default:  n = (w->n + MA_BLOCK - 1) / MA_BLOCK; break;
+    }
+    rc = array_out(s, fn, n, arraySize, actualArraySize, (const void *const *)bufs, n_bufs, &count);
+    if (rc) return rc;
+    if (timed) {
+        *x0 = 0.0;
+        *dx = 1.0;
+    }
+    for (k = 0; k < count; k++) {
+        if (spec[0] == 'a') {
+            ma_gate(m, w, k, &from, &to);
+            ma_stats(m, w, from, to, &st);
+        } else if (strchr("efgq", spec[0])) {
+            to = (k + 1) * MA_BLOCK < w->n ? (k + 1) * MA_BLOCK : w->n;
+            ma_stats(m, w, k * MA_BLOCK, to, &st);
+        }
+        for (j = 0; j < n_bufs; j++) {
+            float *f = bufs[j];
+            double *d = bufs[j];
+            int32_t *i32 = bufs[j];
+            complex_single_t *c = bufs[j];
+            switch (spec[j]) {
+            case 'e': f[k] = (float)st.evm_rms; break;
+            case 'f': f[k] = (float)st.freq; break;
+            case 'g': f[k] = (float)st.gain; break;
+            case 'q': f[k] = (float)st.quad; break;
+            case 'z': f[k] = 0.0f; break;
+            case 'Z': d[k] = 0.0; break;
+            case 'i': i32[k] = k; break;
+            case 'b': i32[k] = (k % 2 ? w->iq[k / 2].im : w->iq[k / 2].re) < 0.0f; break;
+            case 'c': c[k].re = (float)(w->iq[k].re / m->rms); c[k].im = (float)(w->iq[k].im / m->rms); break;
+            case 'r': c[k].re = (float)(w->iq[k].re < 0 ? -MA_SQRT1_2 : MA_SQRT1_2);
+                      c[k].im = (float)(w->iq[k].im < 0 ? -MA_SQRT1_2 : MA_SQRT1_2); break;
+            case 'a': d[k] = dbm(st.p_mean); break;
+            case 'p': d[k] = dbm(st.p_peak); break;
+            }
+        }
+    }
+    return WLAN_SUCCESS;
+}
+
+/* --- fetch entry points: (name, measurement, spec, (out-parameters), (their names)) ------- */
+
+#define MA_UNPAREN(...) __VA_ARGS__
+#define MA_COUNT(a_) ((int)(sizeof (a_) / sizeof (a_)[0]))
+
+#define MA_SCALARS(name, meas, spec, params, args)                                                     \
+    EXPORT int32_t RFmxWLAN_##name(intptr_t instrumentHandle, const char *selectorString, double timeout, \
+                                   MA_UNPAREN params)                                                   \
+    {                                                                                                   \
+        void *const out[] = { MA_UNPAREN args };                                                        \
+        (void)timeout;                                                                                  \
+        ENTER();                                                                                        \
+        LEAVE(ma_scalars(instrumentHandle, selectorString, meas, "RFmxWLAN_" #name, spec, out, MA_COUNT(out))); \
+    }
+
+/* Arrays without timing: (..., arrays, arraySize, actualArraySize). */
+#define MA_ARRAYS(name, meas, spec, params, args)                                                      \
+    EXPORT int32_t RFmxWLAN_##name(intptr_t instrumentHandle, const char *selectorString, double timeout, \
+                                   MA_UNPAREN params, int32_t arraySize, int32_t *actualArraySize)      \
+    {                                                                                                   \
+        void *const bufs[] = { MA_UNPAREN args };                                                       \
+        (void)timeout;                                                                                  \
+        ENTER();                                                                                        \
+        LEAVE(ma_arrays(instrumentHandle, selectorString, meas, "RFmxWLAN_" #name, spec, 0, NULL, NULL, \
+                        bufs, MA_COUNT(bufs), arraySize, actualArraySize));                             \
+    }
+
+/* Traces: (..., [int32_t index,] x0, dx, float arrays, arraySize, actualArraySize); the index
+   (subcarrier or symbol) is not used: each block is both a symbol and a subcarrier. */
+#define MA_TRACE_(name, meas, spec, index, use_index, params, args)                                    \
+    EXPORT int32_t RFmxWLAN_##name(intptr_t instrumentHandle, const char *selectorString, double timeout, \
+                                   MA_UNPAREN index double *x0, double *dx, MA_UNPAREN params,          \
+                                   int32_t arraySize, int32_t *actualArraySize)                         \
+    {                                                                                                   \
+        void *const bufs[] = { MA_UNPAREN args };                                                       \
+        (void)timeout;                                                                                  \
+        use_index;                                                                                      \
+        ENTER();                                                                                        \
+        LEAVE(ma_arrays(instrumentHandle, selectorString, meas, "RFmxWLAN_" #name, spec, 1, x0, dx,     \
+                        bufs, MA_COUNT(bufs), arraySize, actualArraySize));                             \
+    }
+#define MA_TRACE(name, meas, spec, params, args)  MA_TRACE_(name, meas, spec, (), (void)0, params, args)
+#define MA_TRACE1(name, spec)                     MA_TRACE(name, MA_OFDM, spec, (float *trace), (trace))
+#define MA_INDEXED_TRACE1(name, spec) \
+    MA_TRACE_(name, MA_OFDM, spec, (int32_t index, ), (void)index, (float *trace), (trace))
+
+/* ---- DSSS ModAcc ---- */
+
+/* preamble, header, data, PPDU */
+MA_SCALARS(DSSSModAccFetchAveragePowers, MA_DSSS, "AAAA", (double *a, double *b, double *c, double *d), (a, b, c, d))
+MA_SCALARS(DSSSModAccFetchPeakPowers, MA_DSSS, "KKKK", (double *a, double *b, double *c, double *d), (a, b, c, d))
+/* RMS EVM, peak EVM 802.11-2016 / 2007 / 1999, frequency error, chip clock error, chips used */
+MA_SCALARS(DSSSModAccFetchEVM, MA_DSSS, "EPPPFZn",
+           (double *a, double *b, double *c, double *d, double *e, double *f, int32_t *g), (a, b, c, d, e, f, g))
+/* IQ origin offset, gain imbalance, quadrature error */
+MA_SCALARS(DSSSModAccFetchIQImpairments, MA_DSSS, "OGQ", (double *a, double *b, double *c), (a, b, c))
+/* data modulation format, payload length, preamble type, locked clocks bit, header / PSDU CRC */
+MA_SCALARS(DSSSModAccFetchPPDUInformation, MA_DSSS, "zzzzss",
+           (int32_t *a, int32_t *b, int32_t *c, int32_t *d, int32_t *e, int32_t *f), (a, b, c, d, e, f))
+MA_ARRAYS(DSSSModAccFetchConstellationTrace, MA_DSSS, "c", (complex_single_t *a), (a))
+MA_ARRAYS(DSSSModAccFetchCustomGatePowersArray, MA_DSSS, "ap", (double *a, double *b), (a, b))
+MA_ARRAYS(DSSSModAccFetchDecodedHeaderBitsTrace, MA_DSSS, "b", (int32_t *a), (a))
+MA_ARRAYS(DSSSModAccFetchDecodedPSDUBitsTrace, MA_DSSS, "b", (int32_t *a), (a))
+MA_TRACE(DSSSModAccFetchEVMPerChipMeanTrace, MA_DSSS, "e", (float *trace), (trace))
+
+/* ---- OFDM ModAcc: scalars ---- */
+
+/* RMS EVM, data RMS EVM, pilot RMS EVM (composite, chain, stream, user stream alike) */
+MA_SCALARS(OFDMModAccFetchCompositeRMSEVM, MA_OFDM, "EEE", (double *a, double *b, double *c), (a, b, c))
+MA_SCALARS(OFDMModAccFetchChainRMSEVM, MA_OFDM, "EEE", (double *a, double *b, double *c), (a, b, c))
+MA_SCALARS(OFDMModAccFetchStreamRMSEVM, MA_OFDM, "EEE", (double *a, double *b, double *c), (a, b, c))
+MA_SCALARS(OFDMModAccFetchUserStreamRMSEVM, MA_OFDM, "EEE", (double *a, double *b, double *c), (a, b, c))
+MA_SCALARS(OFDMModAccFetchDataAveragePower, MA_OFDM, "A", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchDataPeakPower, MA_OFDM, "K", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchPPDUAveragePower, MA_OFDM, "A", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchPPDUPeakPower, MA_OFDM, "K", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchPEAveragePower, MA_OFDM, "A", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchPEPeakPower, MA_OFDM, "K", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchUserPower, MA_OFDM, "A", (double *a), (a))
+/* L-STF, L-LTF, L-SIG */
+MA_SCALARS(OFDMModAccFetchPreambleAveragePowersCommon, MA_OFDM, "AAA", (double *a, double *b, double *c), (a, b, c))
+MA_SCALARS(OFDMModAccFetchPreamblePeakPowersCommon, MA_OFDM, "KKK", (double *a, double *b, double *c), (a, b, c))
+/* HT-SIG, HT-STF, HT-DLTF, HT-ELTF */
+MA_SCALARS(OFDMModAccFetchPreambleAveragePowers802_11n, MA_OFDM, "AAAA",
+           (double *a, double *b, double *c, double *d), (a, b, c, d))
+MA_SCALARS(OFDMModAccFetchPreamblePeakPowers802_11n, MA_OFDM, "KKKK",
+           (double *a, double *b, double *c, double *d), (a, b, c, d))
+/* VHT-SIG-A, VHT-STF, VHT-LTF, VHT-SIG-B */
+MA_SCALARS(OFDMModAccFetchPreambleAveragePowers802_11ac, MA_OFDM, "AAAA",
+           (double *a, double *b, double *c, double *d), (a, b, c, d))
+MA_SCALARS(OFDMModAccFetchPreamblePeakPowers802_11ac, MA_OFDM, "KKKK",
+           (double *a, double *b, double *c, double *d), (a, b, c, d))
+/* RL-SIG, HE-SIG-A, HE-SIG-B, HE-STF, HE-LTF */
+MA_SCALARS(OFDMModAccFetchPreambleAveragePowers802_11ax, MA_OFDM, "AAAAA",
+           (double *a, double *b, double *c, double *d, double *e), (a, b, c, d, e))
+MA_SCALARS(OFDMModAccFetchPreamblePeakPowers802_11ax, MA_OFDM, "KKKKK",
+           (double *a, double *b, double *c, double *d, double *e), (a, b, c, d, e))
+/* RL-SIG, U-SIG, EHT-SIG, EHT-STF, EHT-LTF */
+MA_SCALARS(OFDMModAccFetchPreambleAveragePowers802_11be, MA_OFDM, "AAAAA",
+           (double *a, double *b, double *c, double *d, double *e), (a, b, c, d, e))
+MA_SCALARS(OFDMModAccFetchPreamblePeakPowers802_11be, MA_OFDM, "KKKKK",
+           (double *a, double *b, double *c, double *d, double *e), (a, b, c, d, e))
+MA_SCALARS(OFDMModAccFetchFrequencyErrorMean, MA_OFDM, "F", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchFrequencyErrorCCDF10Percent, MA_OFDM, "F", (double *a), (a))
+/* relative IQ origin offset, gain imbalance, quadrature error, absolute IQ origin offset, timing skew */
+MA_SCALARS(OFDMModAccFetchIQImpairments, MA_OFDM, "OGQBZ",
+           (double *a, double *b, double *c, double *d, double *e), (a, b, c, d, e))
+MA_SCALARS(OFDMModAccFetchCrossPower, MA_OFDM, "Z", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchSymbolClockErrorMean, MA_OFDM, "Z", (double *a), (a))
+MA_SCALARS(OFDMModAccFetchPEDuration, MA_OFDM, "Z", (double *a), (a))
+/* margin, subcarrier / RU index */
+MA_SCALARS(OFDMModAccFetchSpectralFlatness, MA_OFDM, "Zz", (double *a, int32_t *b), (a, b))
+MA_SCALARS(OFDMModAccFetchUnusedToneError, MA_OFDM, "Zz", (double *a, int32_t *b), (a, b))
+MA_SCALARS(OFDMModAccFetchMCSIndex, MA_OFDM, "0", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchPPDUType, MA_OFDM, "1", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchGuardIntervalType, MA_OFDM, "2", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchLTFSize, MA_OFDM, "3", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchHELTFSize, MA_OFDM, "3", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchNumberOfUsers, MA_OFDM, "4", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchNumberOfSpaceTimeStreams, MA_OFDM, "5", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchNumberOfHESIGBSymbols, MA_OFDM, "6", (int32_t *a), (a))
+/* RU offset, RU size */
+MA_SCALARS(OFDMModAccFetchRUOffsetAndSize, MA_OFDM, "78", (int32_t *a, int32_t *b), (a, b))
+MA_SCALARS(OFDMModAccFetchNumberofSymbolsUsed, MA_OFDM, "n", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchLSIGParityCheckStatus, MA_OFDM, "s", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchSIGCRCStatus, MA_OFDM, "s", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchSIGBCRCStatus, MA_OFDM, "s", (int32_t *a), (a))
+MA_SCALARS(OFDMModAccFetchPSDUCRCStatus, MA_OFDM, "s", (int32_t *a), (a))
+
+/* ---- OFDM ModAcc: arrays ---- */
+
+MA_ARRAYS(OFDMModAccFetchCustomGatePowersArray, MA_OFDM, "ap", (double *a, double *b), (a, b))
+MA_ARRAYS(OFDMModAccFetchDataConstellationTrace, MA_OFDM, "c", (complex_single_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchPilotConstellationTrace, MA_OFDM, "c", (complex_single_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchUserDataConstellationTrace, MA_OFDM, "c", (complex_single_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchUserPilotConstellationTrace, MA_OFDM, "c", (complex_single_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchReferenceDataConstellationTrace, MA_OFDM, "r", (complex_single_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedLSIGBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedPSDUBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedServiceBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedSIGBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedSIGBBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedUSIGBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchDecodedEHTSIGBitsTrace, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchLSIGBits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchHTSIGBits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchVHTSIGABits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchVHTSIGBBits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchHESIGABits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchHESIGBBits, MA_OFDM, "b", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchEVMSubcarrierIndices, MA_OFDM, "i", (int32_t *a), (a))
+MA_ARRAYS(OFDMModAccFetchUnusedToneErrorMarginPerRU, MA_OFDM, "Z", (double *a), (a))
+
+/* ---- OFDM ModAcc: traces ---- */
+
+MA_TRACE1(OFDMModAccFetchChainRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchChainDataRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchChainPilotRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchChainRMSEVMPerSubcarrierMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchStreamRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchStreamDataRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchStreamPilotRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchStreamRMSEVMPerSubcarrierMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchUserStreamRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchUserStreamDataRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchUserStreamPilotRMSEVMPerSymbolMeanTrace, "e")
+MA_TRACE1(OFDMModAccFetchUserStreamRMSEVMPerSubcarrierMeanTrace, "e")
+MA_INDEXED_TRACE1(OFDMModAccFetchSubcarrierChainEVMPerSymbolTrace, "e")
+MA_INDEXED_TRACE1(OFDMModAccFetchSubcarrierStreamEVMPerSymbolTrace, "e")
+MA_INDEXED_TRACE1(OFDMModAccFetchSymbolChainEVMPerSubcarrierTrace, "e")
+MA_INDEXED_TRACE1(OFDMModAccFetchSymbolStreamEVMPerSubcarrierTrace, "e")
+MA_TRACE1(OFDMModAccFetchPreambleFrequencyErrorTrace, "f")
+MA_TRACE1(OFDMModAccFetchIQGainImbalancePerSubcarrierMeanTrace, "g")
+MA_TRACE1(OFDMModAccFetchIQQuadratureErrorPerSubcarrierMeanTrace, "q")
+MA_TRACE1(OFDMModAccFetchGroupDelayMeanTrace, "z")
+MA_TRACE1(OFDMModAccFetchPhaseNoisePSDMeanTrace, "z")
+/* magnitude, phase */
+MA_TRACE(OFDMModAccFetchChannelFrequencyResponseMeanTrace, MA_OFDM, "zz", (float *a, float *b), (a, b))
+MA_TRACE(OFDMModAccFetchCommonPilotErrorTrace, MA_OFDM, "zz", (float *a, float *b), (a, b))
+MA_TRACE(OFDMModAccFetchCommonPilotErrorTraceIndB, MA_OFDM, "zz", (float *a, float *b), (a, b))
+/* unused tone error, its mask */
+MA_TRACE(OFDMModAccFetchUnusedToneErrorMeanTrace, MA_OFDM, "zz", (float *a, float *b), (a, b))
+/* time offset, phase offset per record */
+MA_TRACE(OFDMModAccFetchVectorAveragingAlignmentPerRecordTrace, MA_OFDM, "zz", (float *a, float *b), (a, b))
+/* spectral flatness, lower mask, upper mask */
+MA_TRACE(OFDMModAccFetchSpectralFlatnessMeanTrace, MA_OFDM, "zzz", (float *a, float *b, float *c), (a, b, c))
+
+/* ---- OFDM ModAcc: reference waveforms ---- */
+
+/*
+ * The signal's reference waveforms become the n given (waveform i: sizes[i] samples,
+ * concatenated in data, and x0[i], dx[i]); n = 0: none. EVM uses the first.
+ */
+static int32_t ofdm_ref_set(intptr_t h, const char *fn, const char *sel, int32_t n, const double *x0,
+                            const double *dx, const complex_single_t *data, const int32_t *sizes)
+{
+    session_t *s; signal_t *sig; const char *rest; record_t *ref; int32_t rc, i;
+    size_t offset = 0;
+    rc = resolve(h, sel, &s, &sig, &rest);
+    if (rc) return rc;
+    if (n < 0 || (n > 0 && (!x0 || !dx || !sizes)))
+        return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: %d waveforms%s.", fn, (int)n, n > 0 ? " with a NULL array" : "");
+    for (i = 0; i < n; i++)
+        if (sizes[i] < 0 || (sizes[i] > 0 && !data))
+            return fail(s, WLAN_ERR_INVALID_ARGUMENT, "%s: waveform %d has %d samples%s.", fn, (int)i,
+                        (int)sizes[i], data ? "" : " and a NULL array");
+    ref = &meas_of(sig)->ofdm_ref;
+    record_free(ref);
+    if (n == 0) return WLAN_SUCCESS;
+    record_init(ref, RECORD_IQ, n);
+    for (i = 0; i < n; i++) {
+        waveform_set_iq(&ref->waves[i], x0[i], dx[i], data ? data + offset : NULL, sizes[i]);
+        offset += (size_t)sizes[i];
+    }
+    return WLAN_SUCCESS;
+}
+
+/* The caller's samples become the reference (arraySize 0: none). */
+EXPORT int32_t RFmxWLAN_OFDMModAccCfg1ReferenceWaveform(intptr_t instrumentHandle, const char *selectorString,
+                                                        double x0, double dx,
+                                                        const complex_single_t *complexWaveformData, int32_t arraySize)
+{
+    ENTER();
+    LEAVE(ofdm_ref_set(instrumentHandle, "RFmxWLAN_OFDMModAccCfg1ReferenceWaveform", selectorString,
+                       arraySize == 0 ? 0 : 1, &x0, &dx, complexWaveformData, &arraySize));
+}
+
+EXPORT int32_t RFmxWLAN_OFDMModAccCfgNReferenceWaveforms(intptr_t instrumentHandle, const char *selectorString,
+                                                         const double *x0, const double *dx,
+                                                         const complex_single_t *referenceWaveform,
+                                                         const int32_t *referenceWaveformSize, int32_t arraySize)
+{
+    ENTER();
+    LEAVE(ofdm_ref_set(instrumentHandle, "RFmxWLAN_OFDMModAccCfgNReferenceWaveforms", selectorString, arraySize,
+                       x0, dx, referenceWaveform, referenceWaveformSize));
+}
+
+/* The stand-in reads no TDMS: a file that cannot be opened is WLAN_ERR_FILE_NOT_FOUND; otherwise
+   the reference becomes unset. */
+EXPORT int32_t RFmxWLAN_OFDMModAccLoad1ReferenceWaveformFromTDMSFile(intptr_t instrumentHandle,
+                                                                     const char *selectorString,
+                                                                     const char *waveformFilePath,
+                                                                     int32_t waveformIndex)
+{
+    session_t *s; signal_t *sig; const char *rest; FILE *f; int32_t rc;
+    (void)waveformIndex;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    f = fopen(str_or_empty(waveformFilePath), "rb");
+    if (!f) LEAVE(fail(s, WLAN_ERR_FILE_NOT_FOUND, "File: \"%s\".", str_or_empty(waveformFilePath)));
+    fclose(f);
+    record_free(&meas_of(sig)->ofdm_ref);
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* ---- OFDM ModAcc: noise calibration, AutoLevel ---- */
+
+/* Marks the signal's noise calibration data valid. */
+EXPORT int32_t RFmxWLAN_OFDMModAccNoiseCalibrate(intptr_t instrumentHandle, const char *selectorString,
+                                                 int32_t sharedLOConnection)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    (void)sharedLOConnection;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (!rc) meas_of(sig)->noise_calibrated = 1;
+    LEAVE(rc);
+}
+
+/* *calibrationDataValid = 1 (True) after NoiseCalibrate, 0 (False) before it or after clearing. */
+EXPORT int32_t RFmxWLAN_OFDMModAccValidateCalibrationData(intptr_t instrumentHandle, const char *selectorString,
+                                                          int32_t *calibrationDataValid)
+{
+    session_t *s; signal_t *sig; const char *rest; int32_t rc;
+    ENTER();
+    rc = resolve(instrumentHandle, selectorString, &s, &sig, &rest);
+    if (rc) LEAVE(rc);
+    OUT_CHECK(s, calibrationDataValid, "RFmxWLAN_OFDMModAccValidateCalibrationData");
+    *calibrationDataValid = sig->meas && sig->meas->noise_calibrated;
+    LEAVE(WLAN_SUCCESS);
+}
+
+/* Clears the noise calibration data of every signal of the session. */
+EXPORT int32_t RFmxWLAN_OFDMModAccClearNoiseCalibrationDatabase(intptr_t instrumentHandle)
+{
+    session_t *s; signal_t *sig; int32_t rc;
+    ENTER();
+    rc = session_get(instrumentHandle, &s);
+    for (sig = rc ? NULL : s->signals; sig; sig = sig->next)
+        if (sig->meas) sig->meas->noise_calibrated = 0;
+    LEAVE(rc);
+}
+
+/* As RFmxWLAN_AutoLevel (the timeout in place of the measurement interval, which it ignores). */
+EXPORT int32_t RFmxWLAN_OFDMModAccAutoLevel(intptr_t instrumentHandle, const char *selectorString, double timeout)
+{
+    return RFmxWLAN_AutoLevel(instrumentHandle, selectorString, timeout);
 }
