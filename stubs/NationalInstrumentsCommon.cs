@@ -83,35 +83,44 @@ namespace NationalInstruments
         void OnChanged(int startIndex, int count, SpectrumChangeType changeType);
     }
 
-    /// <summary>Samples with regular timing; the base of the waveform types.</summary>
-    public abstract class Waveform<T>
+    /// <summary>The samples of a waveform or spectrum; the driver wrapper fills them through RequestBuffer.</summary>
+    public abstract class SampleBuffer<T>
     {
-        private T[] _data;
+        protected T[] Data;
 
-        protected Waveform(T[] data)
+        protected SampleBuffer(T[] data)
         {
-            _data = data;
+            Data = data;
+        }
+
+        public int SampleCount { get { return Data.Length; } }
+
+        public void InvalidateData()
+        {
+            Data = new T[0];
+        }
+
+        public ArraySegment<T> RequestBuffer(int sampleCount)
+        {
+            Data = new T[sampleCount];
+            return new ArraySegment<T>(Data);
+        }
+    }
+
+    /// <summary>Samples with regular timing; the base of the waveform types.</summary>
+    public abstract class Waveform<T> : SampleBuffer<T>
+    {
+        protected Waveform(T[] data)
+            : base(data)
+        {
             PrecisionTiming = PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(1.0), new PrecisionTimeSpan(0.0));
         }
 
         public PrecisionWaveformTiming PrecisionTiming { get; set; }
 
-        public int SampleCount { get { return _data.Length; } }
-
         public T[] GetRawData()
         {
-            return (T[])_data.Clone();
-        }
-
-        public void InvalidateData()
-        {
-            _data = new T[0];
-        }
-
-        public ArraySegment<T> RequestBuffer(int sampleCount)
-        {
-            _data = new T[sampleCount];
-            return new ArraySegment<T>(_data);
+            return (T[])Data.Clone();
         }
 
         public void SetTimingNoChangedEvent(PrecisionWaveformTiming timing)
@@ -154,19 +163,17 @@ namespace NationalInstruments
     }
 
     /// <summary>A spectrum: power values at regularly spaced frequencies.</summary>
-    public sealed class Spectrum<T> : ISpectrumService<T>, IServiceProvider
+    public sealed class Spectrum<T> : SampleBuffer<T>, ISpectrumService<T>, IServiceProvider
     {
-        private T[] _data;
-
         public Spectrum(int sampleCount)
+            : base(new T[sampleCount])
         {
-            _data = new T[sampleCount];
         }
 
         public static Spectrum<T> FromArray1D(T[] data, double startFrequency, double frequencyIncrement)
         {
             Spectrum<T> spectrum = new Spectrum<T>(0);
-            spectrum._data = (T[])data.Clone();
+            spectrum.Data = (T[])data.Clone();
             spectrum.StartFrequency = startFrequency;
             spectrum.FrequencyIncrement = frequencyIncrement;
             return spectrum;
@@ -176,22 +183,9 @@ namespace NationalInstruments
 
         public double FrequencyIncrement { get; private set; }
 
-        public int SampleCount { get { return _data.Length; } }
-
         public T[] GetData()
         {
-            return (T[])_data.Clone();
-        }
-
-        public void InvalidateData()
-        {
-            _data = new T[0];
-        }
-
-        public ArraySegment<T> RequestBuffer(int sampleCount)
-        {
-            _data = new T[sampleCount];
-            return new ArraySegment<T>(_data);
+            return (T[])Data.Clone();
         }
 
         public void SetStartFrequencyNoChangedEvent(double startFrequency)
