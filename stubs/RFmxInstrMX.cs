@@ -63,30 +63,21 @@ namespace NationalInstruments.RFmx.InstrMX
         }
 
         /// <summary>Forgets this session as the open session of its resource, once the driver no longer knows its handle.</summary>
-        public void RemoveCurrentResourceFromMap()
+        /// <returns>Whether it was the open session of its resource.</returns>
+        public bool RemoveCurrentResourceFromMap()
         {
             lock (OpenSessions)
             {
                 RFmxInstrMX session;
-                if (OpenSessions.TryGetValue(_resourceName, out session) && session == this)
-                {
-                    OpenSessions.Remove(_resourceName);
-                }
+                return OpenSessions.TryGetValue(_resourceName, out session) && session == this && OpenSessions.Remove(_resourceName);
             }
         }
 
         /// <summary>Closes the session; later calls on it fail with the driver's invalid-session error.</summary>
         public void Close()
         {
-            bool open;
-            lock (OpenSessions)
+            if (RemoveCurrentResourceFromMap())
             {
-                RFmxInstrMX session;
-                open = OpenSessions.TryGetValue(_resourceName, out session) && session == this;
-            }
-            if (open)
-            {
-                RemoveCurrentResourceFromMap();
                 RFmxInstrMXImpl.RFmxInstr_Close(_handle);
             }
         }

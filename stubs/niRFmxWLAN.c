@@ -47,8 +47,6 @@
 #include <strings.h>
 
 #define EXPORT __attribute__((visibility("default")))
-/* Internal helpers kept for later entry points (no -Wunused-function warning until they use them). */
-#define HELPER static __attribute__((unused))
 
 /* ======================================================================================
  * 1. Constants
@@ -412,7 +410,7 @@ static char *key_join(const char *rest, const char *part)
  * subkey("", "offset", 2) = "offset2", subkey("result::r", "gate", 0) = "result::r/gate0".
  * prefix is "offset", "gate", "segment", ... Caller frees.
  */
-HELPER char *subkey(const char *rest, const char *prefix, int32_t index)
+static char *subkey(const char *rest, const char *prefix, int32_t index)
 {
     char *part = str_printf("%s%d", prefix, (int)index);
     char *key = key_join(rest, part);
@@ -426,7 +424,7 @@ HELPER char *subkey(const char *rest, const char *prefix, int32_t index)
  * found, else 0 (*value = "", *len = 0). E.g. selector_part("result::r/offset0",
  * SELECTOR_RESULT_PREFIX, ...) gives "r" (the result name; "" is the default result).
  */
-HELPER int selector_part(const char *rest, const char *prefix, const char **value, size_t *len)
+static int selector_part(const char *rest, const char *prefix, const char **value, size_t *len)
 {
     const char *p = str_or_empty(rest);
     size_t plen = strlen(prefix);
@@ -1912,17 +1910,25 @@ static double dbm(double mw) { return 10.0 * log10(mw); }
 
 static double mw(double dbm_value) { return pow(10.0, dbm_value / 10.0); }
 
-/* Peak power (mW) of an IQ waveform and the index of its first peak sample. */
-static double waveform_peak(const waveform_t *w, int32_t *index)
+/* Peak power (mW) of an IQ waveform. */
+static double waveform_peak(const waveform_t *w)
 {
     double peak = 0.0;
-    int32_t i, at = 0;
+    int32_t i;
     for (i = 0; i < w->n; i++) {
         double p = sample_power(w->iq[i]);
-        if (p > peak) { peak = p; at = i; }
+        if (p > peak) peak = p;
     }
-    if (index) *index = at;
     return peak;
+}
+
+/* Mean power (mW) of an IQ waveform. */
+static double waveform_mean_power(const waveform_t *w)
+{
+    double sum = 0.0;
+    int32_t i;
+    for (i = 0; i < w->n; i++) sum += sample_power(w->iq[i]);
+    return sum / w->n;
 }
 
 /* First (from_end 0) or last (from_end 1) sample index with power >= level mW; -1 if none. */
@@ -2186,17 +2192,15 @@ static void compute_power_trace(result_t *r)
 
 static void compute_txp(result_t *r)
 {
-    int32_t k, i, n = r->rec.n_waves;
+    int32_t k, n = r->rec.n_waves;
     r->txp_n = n;
     r->txp_avg = xmalloc((size_t)n * sizeof *r->txp_avg);
     r->txp_peak = xmalloc((size_t)n * sizeof *r->txp_peak);
     r->txp_avg_mean = r->txp_peak_mean = 0.0;
     for (k = 0; k < n; k++) {
         const waveform_t *w = &r->rec.waves[k];
-        double sum = 0.0;
-        for (i = 0; i < w->n; i++) sum += sample_power(w->iq[i]);
-        r->txp_avg[k] = dbm(sum / w->n);
-        r->txp_peak[k] = dbm(waveform_peak(w, NULL));
+        r->txp_avg[k] = dbm(waveform_mean_power(w));
+        r->txp_peak[k] = dbm(waveform_peak(w));
         if (k == 0 || r->txp_avg[k] > r->txp_avg_max) r->txp_avg_max = r->txp_avg[k];
         if (k == 0 || r->txp_avg[k] < r->txp_avg_min) r->txp_avg_min = r->txp_avg[k];
         if (k == 0 || r->txp_peak[k] > r->txp_peak_max) r->txp_peak_max = r->txp_peak[k];
@@ -2210,7 +2214,7 @@ static void compute_txp(result_t *r)
 static void compute_power_ramp(result_t *r)
 {
     const waveform_t *w = &r->rec.waves[0];
-    double peak = waveform_peak(w, NULL);
+    double peak = waveform_peak(w);
     int32_t rise10 = first_at_or_above(w, 0.1 * peak, 0), rise90 = first_at_or_above(w, 0.9 * peak, 0);
     int32_t fall90 = first_at_or_above(w, 0.9 * peak, 1), fall10 = first_at_or_above(w, 0.1 * peak, 1);
     r->ramp_rise = (rise90 - rise10) * w->dx;
@@ -2468,7 +2472,7 @@ static int32_t result_store(signal_t *sig, const char *name, size_t len, record_
     r->rec = *rec;
     memset(rec, 0, sizeof *rec);
     if (r->rec.kind == RECORD_IQ) {
-        compute_power_trace(r);
+        if (cfg.enabled & (MEASUREMENT_TXP | MEASUREMENT_POWER_RAMP)) compute_power_trace(r);
         if (cfg.enabled & MEASUREMENT_TXP) compute_txp(r);
         if (cfg.enabled & MEASUREMENT_POWER_RAMP) compute_power_ramp(r);
     }
@@ -2488,12 +2492,14 @@ static int32_t acquire(signal_t *sig, record_t *rec)
 {
     double level, bw;
     complex_single_t *x;
+    float amplitude;
     int32_t i, rc = attr_get_f64(sig, "", PROP_REFERENCE_LEVEL, &level);
     if (!rc) rc = channel_bandwidth(sig, &bw);
     if (rc) return rc;
+    amplitude = (float)sqrt(mw(level));
     x = xmalloc(ACQUIRED_SAMPLES * sizeof *x);
     for (i = 0; i < ACQUIRED_SAMPLES; i++) {
-        x[i].re = (float)sqrt(mw(level));
+        x[i].re = amplitude;
         x[i].im = 0.0f;
     }
     record_init(rec, RECORD_IQ, 1);
@@ -2522,7 +2528,7 @@ static int32_t auto_detect(signal_t *sig, const waveform_t *w)
     double bw, peak;
     if (!rc) rc = channel_bandwidth(sig, &bw);
     if (rc) return rc;
-    peak = waveform_peak(w, NULL);
+    peak = waveform_peak(w);
     first = first_at_or_above(w, 0.1 * peak, 0);
     last = first_at_or_above(w, 0.1 * peak, 1);
     attr_set_i32(sig, "", PROP_DETECTED_STANDARD, standard);
@@ -2909,7 +2915,7 @@ EXPORT int32_t RFmxWLAN_AutoLevel(intptr_t instrumentHandle, const char *selecto
     if (!rc) rc = attr_get_f64(sig, "", PROP_REFERENCE_LEVEL_HEADROOM, &headroom);
     if (!rc) rc = level_record(sig, &tmp, &rec);
     if (!rc) {
-        peak = dbm(waveform_peak(&rec->waves[0], NULL));
+        peak = dbm(waveform_peak(&rec->waves[0]));
         attr_set_f64(sig, "", PROP_REFERENCE_LEVEL, peak + headroom);
     }
     record_free(&tmp);
@@ -3469,7 +3475,6 @@ static int32_t modacc_snapshot(signal_t *sig, const waveform_t *w, int ofdm, mod
     };
     modacc_t *m;
     int32_t on, unit = 0, n_gates = 0, i, rc = attr_get_i32(sig, "", ids[ofdm].enabled, &on);
-    double sum = 0.0;
     *out = NULL;
     if (rc || !on) return rc;
     m = xmalloc(sizeof *m);
@@ -3499,8 +3504,7 @@ static int32_t modacc_snapshot(signal_t *sig, const waveform_t *w, int ofdm, mod
         m->ref = xmalloc((size_t)ref->n * sizeof *m->ref);
         if (ref->n > 0) memcpy(m->ref, ref->iq, (size_t)ref->n * sizeof *m->ref);
     }
-    for (i = 0; i < w->n; i++) sum += sample_power(w->iq[i]);
-    m->rms = sqrt(sum / w->n);
+    m->rms = sqrt(waveform_mean_power(w));
     *out = m;
     return WLAN_SUCCESS;
 }

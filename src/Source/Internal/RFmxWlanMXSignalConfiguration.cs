@@ -33,7 +33,7 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
                 }
 
                 RFmxWlanMX signalConfiguration;
-                if (!signals.TryGetValue(signalName, out signalConfiguration) || signalConfiguration.IsDisposed)
+                if (!signals.TryGetValue(signalName, out signalConfiguration))
                 {
                     signalConfiguration = new RFmxWlanMX(instrSession, signalName, cloning);
                     signals[signalName] = signalConfiguration;
