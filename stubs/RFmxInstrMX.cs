@@ -76,10 +76,8 @@ namespace NationalInstruments.RFmx.InstrMX
         /// <summary>Closes the session; later calls on it fail with the driver's invalid-session error.</summary>
         public void Close()
         {
-            if (RemoveCurrentResourceFromMap())
-            {
-                RFmxInstrMXImpl.RFmxInstr_Close(_handle);
-            }
+            RemoveCurrentResourceFromMap();
+            RFmxInstrMXImpl.RFmxInstr_Close(_handle);
         }
 
         public void Dispose()

@@ -21,6 +21,7 @@ namespace NationalInstruments.RFmx.WlanMX.Tests
             RFmxWlanMX wlan = _instr.GetWlanSignalConfiguration();
             Assert.Same(wlan, _instr.GetWlanSignalConfiguration());
             Assert.Equal("", wlan.SignalConfigurationName);
+            Assert.Same(wlan, _instr.GetWlanSignalConfiguration("default@WLAN"));
 
             RFmxWlanMX named = _instr.GetWlanSignalConfiguration("signal::sigA");
             Assert.Equal("sigA", named.SignalConfigurationName);
@@ -169,6 +170,15 @@ namespace NationalInstruments.RFmx.WlanMX.Tests
             RFmxException closed = Assert.Throws<RFmxException>(() => wlan.GetCenterFrequency("", out _));
             Assert.Contains(invalidHandle, closed.Message);
             Assert.Contains("Error code: -385001", closed.Message);
+
+            // A second session on the same resource does not keep the first one open after its Close.
+            string resource = "Shared" + Guid.NewGuid().ToString("N");
+            RFmxInstrMX first = new RFmxInstrMX(resource, "");
+            RFmxInstrMX second = new RFmxInstrMX(resource, "");
+            RFmxWlanMX onFirst = first.GetWlanSignalConfiguration();
+            first.Close();
+            Assert.Throws<RFmxException>(() => onFirst.GetCenterFrequency("", out _));
+            second.Close();
         }
     }
 }

@@ -23,6 +23,11 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         internal static RFmxWlanMX GetWlanSignalConfiguration(RFmxInstrMX instrSession, string signalName, bool cloning)
         {
             RFmxWlanMXParameterCheck.ValidateNotNull(instrSession, "instrSession");
+            if (signalName == RFmxWlanMX.DefaultSignalNameUserVisible)
+            {
+                // The default signal under its driver name is the default signal configuration, which Dispose must not delete.
+                signalName = RFmxWlanMX.DefaultSignalName;
+            }
             lock (SignalConfigurations)
             {
                 Dictionary<string, RFmxWlanMX> signals;
