@@ -63,13 +63,15 @@ namespace NationalInstruments.RFmx.InstrMX
         }
 
         /// <summary>Forgets this session as the open session of its resource, once the driver no longer knows its handle.</summary>
-        /// <returns>Whether it was the open session of its resource.</returns>
-        public bool RemoveCurrentResourceFromMap()
+        public void RemoveCurrentResourceFromMap()
         {
             lock (OpenSessions)
             {
                 RFmxInstrMX session;
-                return OpenSessions.TryGetValue(_resourceName, out session) && session == this && OpenSessions.Remove(_resourceName);
+                if (OpenSessions.TryGetValue(_resourceName, out session) && session == this)
+                {
+                    OpenSessions.Remove(_resourceName);
+                }
             }
         }
 
