@@ -19,9 +19,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
     internal sealed class RFmxWlanMXImpl : RFmxWlanMXSubObject, IDisposable
     {
         /// <summary>
-        /// Status returned together with the existence flag by the instrument session when a signal configuration is present.
+        /// Personality returned together with the existence flag by the instrument session when a WLAN signal configuration is present.
         /// </summary>
-        private const int SignalNotFoundRFSAStatus = 512;
+        private const int WlanPersonality = 512;
         /// <summary>
         /// Variable to hold the reference to the Instrument Session which contains the selected signal configuration
         /// </summary>
@@ -47,10 +47,10 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
             //Create the signal configuration. 
             if (!cloning && !signalName.Equals(RFmxWlanMX.DefaultSignalName))
             {
-                bool defaultSignalExists;
-                int rfsaError;
-                TestForError(instrSession.Impl.CheckIfSignalExists(signalName, out defaultSignalExists, out rfsaError));
-                if (!defaultSignalExists || rfsaError != SignalNotFoundRFSAStatus)
+                bool signalExists;
+                int personality;
+                TestForError(instrSession.Impl.CheckIfSignalExists(signalName, out signalExists, out personality));
+                if (!signalExists || personality != WlanPersonality)
                 {
                     TestForError(RFmxWlanMXNativeMethods.CreateSignalConfiguration(InstrHandle, signalName));
                 }
@@ -59,11 +59,11 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
             {
                 // Default Signal creation
                 bool defaultSignalExists;
-                int rfsaError;
-                TestForError(instrSession.Impl.CheckIfSignalExists(RFmxWlanMX.DefaultSignalNameUserVisible, out defaultSignalExists, out rfsaError));
-                if (!defaultSignalExists || rfsaError != SignalNotFoundRFSAStatus)
+                int personality;
+                TestForError(instrSession.Impl.CheckIfSignalExists(RFmxWlanMX.DefaultSignalNameUserVisible, out defaultSignalExists, out personality));
+                if (!defaultSignalExists || personality != WlanPersonality)
                 {
-                    TestForError(instrSession.Impl.CreateDefaultSignalConfiguration(RFmxWlanMX.DefaultSignalNameUserVisible, (int)Math.Log(SignalNotFoundRFSAStatus, 2) + 1));
+                    TestForError(instrSession.Impl.CreateDefaultSignalConfiguration(RFmxWlanMX.DefaultSignalNameUserVisible, (int)Math.Log(WlanPersonality, 2) + 1));
                 }
                 
             }
@@ -80,7 +80,7 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             int originalErrorStatus = RFmxWlanMXNativeMethods.DeleteSignalConfiguration(InstrHandle, Session.SignalConfigurationName);
 
-            return ignoreDriverError ? 0 : TestForError(originalErrorStatus);
+            return ignoreDriverError ? (int)RFmxErrorCodes.Success : TestForError(originalErrorStatus);
         }
 
         internal int CloneSignalConfiguration(string oldSignalName, string newSignalName)
@@ -90,34 +90,34 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
 
         internal int GetAttributeString(string selectorString, int attributeID, out string attrVal)
         {
-            int returnId = RFmxWlanMXNativeMethods.GetAttributeString(InstrHandle, selectorString, attributeID, out attrVal);
-            return TestForError(returnId);
+            int status = RFmxWlanMXNativeMethods.GetAttributeString(InstrHandle, selectorString, attributeID, out attrVal);
+            return TestForError(status);
         }
 
         internal int GetAttributeF64(string selectorString, int attributeID, out double attrVal)
         {
-            int returnId = RFmxWlanMXNativeMethods.GetAttributeF64(InstrHandle, selectorString, attributeID, out attrVal);
-            return TestForError(returnId);
+            int status = RFmxWlanMXNativeMethods.GetAttributeF64(InstrHandle, selectorString, attributeID, out attrVal);
+            return TestForError(status);
         }
 
         internal int GetAttributeI32(string selectorString, int attributeID, out int attrVal)
         {
-            int returnId = RFmxWlanMXNativeMethods.GetAttributeI32(InstrHandle, selectorString, attributeID, out attrVal);
-            return TestForError(returnId);
+            int status = RFmxWlanMXNativeMethods.GetAttributeI32(InstrHandle, selectorString, attributeID, out attrVal);
+            return TestForError(status);
         }
 
         internal int GetAttributeI64(string selectorString, int attributeID, out long attrVal)
         {
-            int returnId = RFmxWlanMXNativeMethods.GetAttributeI64(InstrHandle, selectorString, attributeID, out attrVal);
-            return TestForError(returnId);
+            int status = RFmxWlanMXNativeMethods.GetAttributeI64(InstrHandle, selectorString, attributeID, out attrVal);
+            return TestForError(status);
         }
 
         internal int GetAttributeI32(string selectorString, int attributeID, out bool attrVal)
         {
             int attrInt;
-            int returnId = RFmxWlanMXNativeMethods.GetAttributeI32(InstrHandle, selectorString, attributeID, out attrInt);
+            int status = RFmxWlanMXNativeMethods.GetAttributeI32(InstrHandle, selectorString, attributeID, out attrInt);
             attrVal = Convert.ToBoolean(attrInt);
-            return TestForError(returnId);
+            return TestForError(status);
         }        
 
         internal int SetAttributeString(string selectorString, int attributeID, string attrVal)
@@ -189,17 +189,17 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         internal bool CheckIfCurrentSignalExists()
         {
             bool result = false;
-            bool defaultSignalExists;
-            int rfsaError;
+            bool signalExists;
+            int personality;
             if (Session.SignalConfigurationName.Equals(RFmxWlanMX.DefaultSignalName, StringComparison.OrdinalIgnoreCase))
             {
-                InstrSession.Impl.CheckIfSignalExists(RFmxWlanMX.DefaultSignalNameUserVisible, out defaultSignalExists, out rfsaError);
-                result = (defaultSignalExists && rfsaError == SignalNotFoundRFSAStatus);
+                InstrSession.Impl.CheckIfSignalExists(RFmxWlanMX.DefaultSignalNameUserVisible, out signalExists, out personality);
+                result = (signalExists && personality == WlanPersonality);
             }
             else
             {
-                InstrSession.Impl.CheckIfSignalExists(Session.SignalConfigurationName, out defaultSignalExists, out rfsaError);
-                result = (defaultSignalExists && rfsaError == SignalNotFoundRFSAStatus);
+                InstrSession.Impl.CheckIfSignalExists(Session.SignalConfigurationName, out signalExists, out personality);
+                result = (signalExists && personality == WlanPersonality);
             }
             return result;
         }
@@ -216,9 +216,7 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
             {
                 string fullError = errorDescription + Environment.NewLine + RFmxWlanMXExceptionBuilder.GetResourceString("xErrorCode") + ": " + status;
 
-                Exception exception = CreateException(fullError);
-
-                return exception;
+                return CreateException(fullError);
             }
         }
 
@@ -269,9 +267,7 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
 
             string fullError = errorDescription + Environment.NewLine + RFmxWlanMXExceptionBuilder.GetResourceString("xErrorCode") + ": " + status;
 
-            Exception exception = CreateException(fullError);
-
-            return exception;
+            return CreateException(fullError);
         }
 
         internal static string GetStaticErrorMessage(int errorCode)
@@ -2755,21 +2751,21 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
 
         internal int GetAllNamedResultNames (string selectorString, out string[] resultNames, out bool defaultResultExists)
         {
-            string commaSeperatedResultNames;
+            string commaSeparatedResultNames;
             int defaultResult;
             int status = (int) RFmxErrorCodes.Success;
 
-            status = RFmxWlanMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out commaSeperatedResultNames, out defaultResult);
+            status = RFmxWlanMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out commaSeparatedResultNames, out defaultResult);
             TestForError(status);
             
-            resultNames = SplitStringByComma(commaSeperatedResultNames);
+            resultNames = SplitStringByComma(commaSeparatedResultNames);
             defaultResultExists = Convert.ToBoolean(defaultResult);
             return status;
         }
 
-        internal static string[] SplitStringByComma(string commaSeperatedString)
+        internal static string[] SplitStringByComma(string commaSeparatedString)
         {
-            return commaSeperatedString.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            return commaSeparatedString.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         internal int AutoLevel(string selectorString, double measurementInterval)
