@@ -1076,14 +1076,14 @@ namespace NationalInstruments.RFmx.WlanMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                var arraySizeId = RFmxWlanMXParameterCheck.ValidateArrayParameterSizesAreEqual(new string[] {"offsetStartFrequency", "offsetStopFrequency", "offsetSideband"}, new Array[] {offsetStartFrequency, offsetStopFrequency, offsetSideband});
+                var arraySize = RFmxWlanMXParameterCheck.ValidateArrayParameterSizesAreEqual(new string[] {"offsetStartFrequency", "offsetStopFrequency", "offsetSideband"}, new Array[] {offsetStartFrequency, offsetStopFrequency, offsetSideband});
                 selectorString = RFmxWlanMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int[] offsetSidebandInternal = null;
                 if (offsetSideband != null)
                 {
                     offsetSidebandInternal = Array.ConvertAll(offsetSideband, value => (int)value);
                 }
-                returnValue = Session.Impl.SemConfigureOffsetFrequencyArray(selectorString, offsetStartFrequency, offsetStopFrequency, offsetSidebandInternal, arraySizeId);
+                returnValue = Session.Impl.SemConfigureOffsetFrequencyArray(selectorString, offsetStartFrequency, offsetStopFrequency, offsetSidebandInternal, arraySize);
             }
             finally
             {
@@ -1118,10 +1118,10 @@ namespace NationalInstruments.RFmx.WlanMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                var arraySizeId = RFmxWlanMXParameterCheck.ValidateArrayParameterSizesAreEqual(new string[] {"relativeLimitStart", "relativeLimitStop"}, new Array[] {relativeLimitStart, relativeLimitStop});
+                var arraySize = RFmxWlanMXParameterCheck.ValidateArrayParameterSizesAreEqual(new string[] {"relativeLimitStart", "relativeLimitStop"}, new Array[] {relativeLimitStart, relativeLimitStop});
                 selectorString = RFmxWlanMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                     
-                returnValue = Session.Impl.SemConfigureOffsetRelativeLimitArray(selectorString, relativeLimitStart, relativeLimitStop, arraySizeId);
+                returnValue = Session.Impl.SemConfigureOffsetRelativeLimitArray(selectorString, relativeLimitStart, relativeLimitStop, arraySize);
             }
             finally
             {
