@@ -3,10 +3,9 @@
  * RF signal analyzer it commands.
  *
  * This is a plain stand-in, NOT a WLAN demodulator and not NI code: it is written from the
- * callers in src/ (the DllImports of RFmxWlanMXNativeMethods and the wrappers around them)
- * and from shared/design.md ("Native stand-in"). It keeps sessions, signal configurations
- * and typed attributes in memory, answers the error queries, and (in later sections) stores
- * and evaluates simple measurement records. It is built by stubs/NationalInstruments.RFmx.Stubs.csproj
+ * callers in src/ (the DllImports of RFmxWlanMXNativeMethods and the wrappers around them).
+ * It keeps sessions, signal configurations and typed attributes in memory, answers the error
+ * queries, and (in later sections) stores and evaluates simple measurement records. It is built by stubs/NationalInstruments.RFmx.Stubs.csproj
  * into libniRFmxWLAN.dll.so, the name under which .NET on Linux finds DllImport("niRFmxWLAN.dll").
  *
  * Conventions of every exported entry point:
@@ -1005,7 +1004,7 @@ EXPORT int32_t RFmxWLAN_GetErrorString(intptr_t instrumentHandle, int32_t errorC
  *     RFmxWLAN_SelectMeasurements)
  *
  * Each stores the attributes its parameters name, under the ids of RFmxWlanMXPropertyId
- * (src/CoreMxWlan-Fx40/Enums.cs), with the type the public Get* method reads them with
+ * (src/Enums.cs), with the type the public Get* method reads them with
  * (GetInt / GetBool -> I32, GetDouble -> F64, GetString -> string), keyed by the selector
  * key that resolve() gives; so the matching Get* property methods read back what was
  * configured. Values are stored as given (no range checks): the stand-in has no limits to
@@ -2037,7 +2036,6 @@ static struct meas_state *meas_of(signal_t *sig)
 
 /*
  * The result of that name ("" = default) of the signal, or NULL when it holds no record.
- * For later measurements (ModAcc): its record is result_find(...)->rec.
  */
 static result_t *result_find(const signal_t *sig, const char *name, size_t len)
 {
@@ -2144,7 +2142,7 @@ static int32_t meas_config_read(signal_t *sig, meas_config_t *cfg)
         { PROP_POWER_RAMP_MEASUREMENT_ENABLED, MEASUREMENT_POWER_RAMP },
         { PROP_SEM_MEASUREMENT_ENABLED, MEASUREMENT_SEM },
     };
-    int32_t rc = 0, i, n = 0, on;
+    int32_t rc = WLAN_SUCCESS, i, n = 0, on;
     size_t k;
     memset(cfg, 0, sizeof *cfg);
     for (k = 0; !rc && k < sizeof enables / sizeof enables[0]; k++) {

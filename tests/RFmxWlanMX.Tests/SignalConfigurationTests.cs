@@ -5,7 +5,7 @@ using Xunit;
 
 namespace NationalInstruments.RFmx.WlanMX.Tests
 {
-    // The start: opening, cloning and deleting signal configurations, their properties and errors.
+    // Opening, cloning and deleting signal configurations, their properties and errors.
     public class SignalConfigurationTests : IDisposable
     {
         private readonly RFmxInstrMX _instr = new RFmxInstrMX("Analyzer" + Guid.NewGuid().ToString("N"), "");
