@@ -262,9 +262,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = power)
+                fixed (float* powerPtr = power)
                 {
-                    return RFmxWLAN_TXPFetchPowerTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_TXPFetchPowerTrace(instrumentHandle, selectorString, timeout, out x0, out dx, powerPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -293,9 +293,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = evmPerChipMean)
+                fixed (float* evmPerChipMeanPtr = evmPerChipMean)
                 {
-                    return RFmxWLAN_DSSSModAccFetchEVMPerChipMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_DSSSModAccFetchEVMPerChipMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, evmPerChipMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -304,15 +304,15 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = rawWaveform)
+                fixed (float* rawWaveformPtr = rawWaveform)
                 {
-                    fixed (float* j = processedWaveform)
+                    fixed (float* processedWaveformPtr = processedWaveform)
                     {
-                        fixed (float* k = threshold)
+                        fixed (float* thresholdPtr = threshold)
                         {
-                            fixed (float* l = powerReference)
+                            fixed (float* powerReferencePtr = powerReference)
                             {
-                                return RFmxWLAN_PowerRampFetchFallTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, j, k, l, arraySize, out actualArraySize);
+                                return RFmxWLAN_PowerRampFetchFallTrace(instrumentHandle, selectorString, timeout, out x0, out dx, rawWaveformPtr, processedWaveformPtr, thresholdPtr, powerReferencePtr, arraySize, out actualArraySize);
                             }
                         }
                     }
@@ -324,15 +324,15 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = rawWaveform)
+                fixed (float* rawWaveformPtr = rawWaveform)
                 {
-                    fixed (float* j = processedWaveform)
+                    fixed (float* processedWaveformPtr = processedWaveform)
                     {
-                        fixed (float* k = threshold)
+                        fixed (float* thresholdPtr = threshold)
                         {
-                            fixed (float* l = powerReference)
+                            fixed (float* powerReferencePtr = powerReference)
                             {
-                                return RFmxWLAN_PowerRampFetchRiseTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, j, k, l, arraySize, out actualArraySize);
+                                return RFmxWLAN_PowerRampFetchRiseTrace(instrumentHandle, selectorString, timeout, out x0, out dx, rawWaveformPtr, processedWaveformPtr, thresholdPtr, powerReferencePtr, arraySize, out actualArraySize);
                             }
                         }
                     }
@@ -344,9 +344,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = chainDataRmsEvmPerSymbolMean)
+                fixed (float* chainDataRmsEvmPerSymbolMeanPtr = chainDataRmsEvmPerSymbolMean)
                 {
-                    return RFmxWLAN_OFDMModAccFetchChainDataRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_OFDMModAccFetchChainDataRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, chainDataRmsEvmPerSymbolMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -355,9 +355,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = chainPilotRmsEvmPerSymbolMean)
+                fixed (float* chainPilotRmsEvmPerSymbolMeanPtr = chainPilotRmsEvmPerSymbolMean)
                 {
-                    return RFmxWLAN_OFDMModAccFetchChainPilotRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_OFDMModAccFetchChainPilotRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, chainPilotRmsEvmPerSymbolMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -366,9 +366,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = chainRmsEvmPerSubcarrierMean)
+                fixed (float* chainRmsEvmPerSubcarrierMeanPtr = chainRmsEvmPerSubcarrierMean)
                 {
-                    return RFmxWLAN_OFDMModAccFetchChainRMSEVMPerSubcarrierMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_OFDMModAccFetchChainRMSEVMPerSubcarrierMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, chainRmsEvmPerSubcarrierMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -377,9 +377,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = chainRmsEvmPerSymbolMean)
+                fixed (float* chainRmsEvmPerSymbolMeanPtr = chainRmsEvmPerSymbolMean)
                 {
-                    return RFmxWLAN_OFDMModAccFetchChainRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_OFDMModAccFetchChainRMSEVMPerSymbolMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, chainRmsEvmPerSymbolMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
@@ -388,11 +388,11 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = channelFrequencyResponseMeanMagnitude)
+                fixed (float* channelFrequencyResponseMeanMagnitudePtr = channelFrequencyResponseMeanMagnitude)
                 {
-                    fixed (float* j = channelFrequencyResponseMeanPhase)
+                    fixed (float* channelFrequencyResponseMeanPhasePtr = channelFrequencyResponseMeanPhase)
                     {
-                        return RFmxWLAN_OFDMModAccFetchChannelFrequencyResponseMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, j, arraySize, out actualArraySize);
+                        return RFmxWLAN_OFDMModAccFetchChannelFrequencyResponseMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, channelFrequencyResponseMeanMagnitudePtr, channelFrequencyResponseMeanPhasePtr, arraySize, out actualArraySize);
                     }
                 }
             }
@@ -402,9 +402,9 @@ namespace NationalInstruments.RFmx.WlanMX.Internal
         {
             unsafe
             {
-                fixed (float* i = groupDelayMean)
+                fixed (float* groupDelayMeanPtr = groupDelayMean)
                 {
-                    return RFmxWLAN_OFDMModAccFetchGroupDelayMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, i, arraySize, out actualArraySize);
+                    return RFmxWLAN_OFDMModAccFetchGroupDelayMeanTrace(instrumentHandle, selectorString, timeout, out x0, out dx, groupDelayMeanPtr, arraySize, out actualArraySize);
                 }
             }
         }
